@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using Microsoft.VisualBasic.CompilerServices;
+using WhatsGruposPro.My;
+
+namespace WhatsGruposPro;
+
+[StandardModule]
+internal sealed class ChromeDriverUpdate
+{
+	public static void GetDownloadChromeDriver()
+	{
+		WebClient webClient = new WebClient();
+		string versionChrome = webClient.DownloadString("https://chromedriver.storage.googleapis.com/LATEST_RELEASE");
+		string downloadURLChrome = "https://chromedriver.storage.googleapis.com/" + versionChrome + "/chromedriver_win32.zip";
+		webClient.DownloadFile(downloadURLChrome, "chromedriver.zip");
+		Console.WriteLine("Download Concluido: " + AppDomain.CurrentDomain.BaseDirectory + "chromedriver.zip");
+		try
+		{
+			if (File.Exists("chromedriver.exe"))
+			{
+				File.Delete("chromedriver.exe");
+			}
+		}
+		catch (Exception ex)
+		{
+			ProjectData.SetProjectError(ex);
+			Exception ex2 = ex;
+			ProjectData.ClearProjectError();
+		}
+		try
+		{
+			ZipFile.ExtractToDirectory(AppDomain.CurrentDomain.BaseDirectory + "chromedriver.zip", AppDomain.CurrentDomain.BaseDirectory);
+			if (File.Exists("chromedriver.zip"))
+			{
+				File.Delete("chromedriver.zip");
+			}
+		}
+		catch (Exception ex3)
+		{
+			ProjectData.SetProjectError(ex3);
+			Exception ex4 = ex3;
+			Console.WriteLine(ex4.ToString());
+			ProjectData.ClearProjectError();
+		}
+	}
+}
