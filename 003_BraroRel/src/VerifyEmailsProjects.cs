@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ComponentFactory.Krypton.Toolkit;
 using System.IO;
-using Excel = Microsoft.Office.Interop.Excel;
 using BraroRel;
 
 namespace BraroRel
@@ -406,7 +404,20 @@ namespace BraroRel
 
         public void SaveToWord(string FileName)
         {
+            //create word document
+            NPOI.XWPF.UserModel.XWPFDocument Doc = new NPOI.XWPF.UserModel.XWPFDocument();
 
+            //write header, then the emails
+            Doc.CreateParagraph().CreateRun().SetText("Email");
+
+            for (int i = 0; i < dgv.Rows.Count; i++)
+            {
+                Doc.CreateParagraph().CreateRun().SetText(dgv.Rows[i].Cells[0].Value.ToString());
+            }
+
+            //save
+            using (FileStream Stream = File.Create(FileName))
+                Doc.Write(Stream);
         }
 
         /// <summary>
