@@ -145,6 +145,10 @@ public class SplashScreen : Form
 			Interaction.MsgBox("Sistema Bloqueado, contate o suporte.", MsgBoxStyle.Critical, ModuleConfig.App.NameApp);
 			ProjectData.EndApp();
 		}
+		if (Permissions.AppPermissions.IsUpdate(ConfigApp.AppConfig.ServerUrl))
+		{
+			UpdateSoftware.GetUpdateSoftware();
+		}
 	}
 
 	private void SplashScreen_Activated(object sender, EventArgs e)

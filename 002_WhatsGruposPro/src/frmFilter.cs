@@ -1,7 +1,6 @@
 using atlantasistemas;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using ModuleConfig;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
 using System;
@@ -871,7 +870,7 @@ namespace WhatsGruposPro
 			IEnumerator enumerator = default(IEnumerator);
 			try
 			{
-				enumerator = this.lista.Rows.GetEnumerator();
+				enumerator = ((IEnumerable)this.lista.Rows).GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					DataGridViewRow dataGridViewRow = (DataGridViewRow)enumerator.Current;
@@ -970,7 +969,7 @@ namespace WhatsGruposPro
 				IEnumerator enumerator = default(IEnumerator);
 				try
 				{
-					enumerator = this.lista3.Rows.GetEnumerator();
+					enumerator = ((IEnumerable)this.lista3.Rows).GetEnumerator();
 					while (enumerator.MoveNext())
 					{
 						DataGridViewRow dataGridViewRow = (DataGridViewRow)enumerator.Current;
@@ -1007,7 +1006,7 @@ namespace WhatsGruposPro
 				IEnumerator enumerator = default(IEnumerator);
 				try
 				{
-					enumerator = this.lista2.Rows.GetEnumerator();
+					enumerator = ((IEnumerable)this.lista2.Rows).GetEnumerator();
 					while (enumerator.MoveNext())
 					{
 						DataGridViewRow dataGridViewRow = (DataGridViewRow)enumerator.Current;

@@ -10,6 +10,41 @@ namespace WhatsGruposPro.My {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public global::System.Collections.Specialized.StringCollection grupos {
+            get {
+                return ((global::System.Collections.Specialized.StringCollection)(this["grupos"]));
+            }
+            set {
+                this["grupos"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("chat.whatsapp.com")]
+        public string chat {
+            get {
+                return ((string)(this["chat"]));
+            }
+            set {
+                this["chat"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string VersionChromeDriver {
+            get {
+                return ((string)(this["VersionChromeDriver"]));
+            }
+            set {
+                this["VersionChromeDriver"] = value;
+            }
+        }
     }
 }
 

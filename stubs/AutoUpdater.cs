@@ -1,0 +1,49 @@
+// Replacement for AutoUpdater.NET (not served by NuGet): only the members the program calls.
+// Start(appCast) reads <item><version> and <url> and downloads the file when the version is newer
+// than InstalledVersion; Start() downloads DownloadPath. Files land in the program's folder.
+using System;
+using System.IO;
+using System.Net;
+using System.Xml;
+
+namespace AutoUpdaterDotNET
+{
+    public enum Mode
+    {
+        Normal,
+        Forced,
+        ForcedDownload
+    }
+
+    public static class AutoUpdater
+    {
+        public static Version InstalledVersion;
+
+        public static bool Mandatory;
+
+        public static Mode UpdateMode;
+
+        public static string DownloadPath;
+
+        public static void Start(string appCast)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(new WebClient().DownloadString(appCast));
+            Version version = new Version(doc.SelectSingleNode("//item/version").InnerText.Trim());
+            if (InstalledVersion == null || version > InstalledVersion)
+            {
+                Download(doc.SelectSingleNode("//item/url").InnerText.Trim());
+            }
+        }
+
+        public static void Start()
+        {
+            Download(DownloadPath);
+        }
+
+        private static void Download(string url)
+        {
+            new WebClient().DownloadFile(url, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(new Uri(url).LocalPath)));
+        }
+    }
+}

@@ -1,0 +1,110 @@
+#!/usr/bin/env python3
+"""Local HTTPS stand-in for the web hosts the program names (they cannot be reached here).
+
+It answers by Host header. Plain files (update/permission lists, the appcast and its file, the
+chromedriver release) live in memory; a PUT to their path replaces one, so a test or a try sets
+what the program is sent.
+"""
+import io
+import json
+import os
+import re
+import ssl
+import subprocess
+import sys
+import threading
+import zipfile
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from urllib.parse import urlparse, parse_qs
+
+HERE = os.path.dirname(os.path.abspath(__file__))
+RUN = os.path.join(HERE, "run")
+lock = threading.Lock()
+
+
+def chromedriver_version():
+    try:
+        out = subprocess.run(["/usr/bin/chromedriver", "--version"], capture_output=True, text=True).stdout
+        return re.search(r"[\d.]+", out).group(0)
+    except Exception:
+        return "0.0.0.0"
+
+
+def chromedriver_zip():
+    buf = io.BytesIO()
+    with zipfile.ZipFile(buf, "w", zipfile.ZIP_DEFLATED) as z:
+        path = "/usr/bin/chromedriver"
+        z.writestr("chromedriver.exe", open(path, "rb").read() if os.path.exists(path) else b"chromedriver")
+    return buf.getvalue()
+
+
+VERSION = chromedriver_version()
+FILES = {
+    ("updates.example", "/atualizacao/permissions/update.txt"): b"",
+    ("updates.example", "/atualizacao/permissions/block.txt"): b"",
+    ("updates.example", "/atualizacao/configs/wgp.xml"):
+        b"<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<item>\n  <version>1.0.0.1</version>\n"
+        b"  <url>https://updates.example/atualizacao/files/WhatsGruposPro-1.0.0.1.zip</url>\n  <mandatory>true</mandatory>\n</item>\n",
+    ("updates.example", "/atualizacao/files/WhatsGruposPro-1.0.0.1.zip"): b"PK\x05\x06" + b"\0" * 18,
+    ("license.example", "/app/solicitar-licenca/"):
+        b"<html><head><title>Licenca</title></head><body><h1>Solicitar licenca</h1>"
+        b"<p>Cole aqui o codigo de ativacao copiado do programa.</p></body></html>",
+    ("chromedriver.storage.googleapis.com", "/LATEST_RELEASE"): VERSION.encode(),
+    ("chromedriver.storage.googleapis.com", "/%s/chromedriver_win32.zip" % VERSION): chromedriver_zip(),
+}
+
+
+class Handler(BaseHTTPRequestHandler):
+    protocol_version = "HTTP/1.1"
+
+    def log_message(self, fmt, *args):
+        sys.stderr.write("%s %s\n" % (self.headers.get("Host", ""), fmt % args))
+
+    def host(self):
+        return (self.headers.get("Host") or "").split(":")[0]
+
+    def send(self, body, ctype="text/plain; charset=utf-8", status=200):
+        if isinstance(body, str):
+            body = body.encode("utf-8")
+        self.send_response(status)
+        self.send_header("Content-Type", ctype)
+        self.send_header("Content-Length", str(len(body)))
+        self.end_headers()
+        self.wfile.write(body)
+
+    def body(self):
+        n = int(self.headers.get("Content-Length") or 0)
+        return self.rfile.read(n) if n else b""
+
+    def do_PUT(self):
+        with lock:
+            FILES[(self.host(), urlparse(self.path).path)] = self.body()
+        self.send("ok")
+
+    def do_GET(self):
+        url = urlparse(self.path)
+        key = (self.host(), url.path)
+        if key in FILES:
+            ctype = "text/html; charset=utf-8" if url.path.endswith("/") else "application/octet-stream"
+            return self.send(FILES[key], ctype)
+        handler = HOSTS.get(self.host())
+        if handler:
+            return handler(self, url, parse_qs(url.query))
+        self.send("not found", status=404)
+
+
+HOSTS = {}
+
+
+def main():
+    cert = os.path.join(RUN, "standin.crt")
+    key = os.path.join(RUN, "standin.key")
+    server = ThreadingHTTPServer(("127.0.0.1", 443), Handler)
+    ctx = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    ctx.load_cert_chain(cert, key)
+    server.socket = ctx.wrap_socket(server.socket, server_side=True)
+    server.serve_forever()
+
+
+if __name__ == "__main__":
+    main()
