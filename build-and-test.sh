@@ -13,4 +13,4 @@ fi
 dotnet build All.slnx
 export MONO_IOMAP=all
 # openbox is the window manager that closes and minimizes windows inside the virtual display.
-xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" sh -c 'openbox >/dev/null 2>&1 & dotnet test All.slnx --no-build'
+xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" sh -c 'openbox >/dev/null 2>&1 & timeout 1800 dotnet test All.slnx --no-build'

@@ -93,7 +93,48 @@ class Handler(BaseHTTPRequestHandler):
         self.send("not found", status=404)
 
 
-HOSTS = {}
+GROUPS = {g["code"]: g for g in json.load(open(os.path.join(HERE, "groups.json"), encoding="utf-8"))}
+PAGE = 3  # groups a result page lists
+
+
+def esc(text):
+    return str(text).replace("&", "&amp;").replace("<", "&lt;").replace(">", "&gt;").replace('"', "&quot;")
+
+
+def google(h, url, query):
+    if url.path != "/search":
+        return h.send("<html><head><title>Google</title></head><body><form action=\"/search\">"
+                      "<input name=\"q\"></form></body></html>", "text/html; charset=utf-8")
+    q = query.get("q", [""])[0]
+    start = int(float(query.get("start", ["0"])[0] or 0))
+    words = {w.lower() for w in q.split() if not w.startswith("site:") and "." not in w}
+    with lock:
+        found = [g for g in GROUPS.values() if words & {w.lower() for w in g["name"].split()}]
+    n = start // 10
+    shown = found[n * PAGE:(n + 1) * PAGE]
+    links = ["https://chat.whatsapp.com/" + g["code"] for g in shown]
+    links += links[:1]  # the first listed twice, as a search repeats a result
+    if shown:
+        links.append("https://chat.whatsapp.com/Desconhecido%d" % (n + 1))  # an invite the server does not know
+    items = "".join("<div class=\"g\"><a href=\"%s\">%s</a></div>" % (l, l) for l in links)
+    more = ""
+    if (n + 1) * PAGE < len(found):
+        nxt = "/search?q=%s&start=%d&filter=0" % (esc(q).replace(" ", "+"), start + 10)
+        more = "<table><tbody><tr><td>%d</td><td></td><td></td><td><a href=\"%s\">Mais</a></td></tr></tbody></table>" % (n + 1, nxt)
+    h.send("<html><head><title>Resultados</title></head><body><div id=\"res\">%s</div>%s</body></html>" % (items, more),
+           "text/html; charset=utf-8")
+
+
+def invite(h, url, query):
+    with lock:
+        g = GROUPS.get(url.path.strip("/"))
+    name = esc(g["name"]) if g else ""
+    h.send("<html><head><title>WhatsApp Group Invite</title></head><body><div id=\"main_block\"><h3>%s</h3>"
+           "<a id=\"action-button\" href=\"https://web.whatsapp.com/accept?code=%s\">Join Chat</a></div></body></html>"
+           % (name, esc(url.path.strip("/"))), "text/html; charset=utf-8")
+
+
+HOSTS = {"www.google.com": google, "chat.whatsapp.com": invite}
 
 
 def main():

@@ -155,7 +155,7 @@ public class BraroRelTests
             p.SendEmail();
             p.OpenDomain();
             for (int i = 0; i < 50 && (!File.Exists(Log) || File.ReadAllLines(Log).Length < 2); i++) System.Threading.Thread.Sleep(100);
-            Assert.Equal(new[] { "mailto:bob@nosuch.invalid", "https:/nosuch.invalid" }, File.ReadAllLines(Log).Select(Path.GetFileName).Select((f, i) => i == 0 ? f : "https:/" + f));
+            Assert.Equal(new[] { Path.Combine(Bin, "https://nosuch.invalid"), Path.Combine(Bin, "mailto:bob@nosuch.invalid") }, File.ReadAllLines(Log).OrderBy(l => l));
         }
         finally { Environment.SetEnvironmentVariable("PATH", Path0); Environment.CurrentDirectory = Cwd; }
     }

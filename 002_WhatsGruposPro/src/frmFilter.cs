@@ -897,9 +897,11 @@ namespace WhatsGruposPro
 						// Any failure to read or open a row's link ends the run, including a row
 						// whose cell is null, such as the trailing placeholder. The browser is
 						// closed, and PerformClick goes through the Stop branch of Button3_Click,
-						// which puts the button back to its start label.
+						// which puts the button back to its start label; the stop flag it sets is
+						// cleared, so the next run does not stop at its first row.
 						this.StopFilter();
 						this.Button3.PerformClick();
+						this.IsStop = false;
 						ProjectData.ClearProjectError();
 						return;
 					}
