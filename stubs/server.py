@@ -13,6 +13,7 @@ import ssl
 import subprocess
 import sys
 import threading
+import time
 import zipfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs
@@ -81,6 +82,10 @@ class Handler(BaseHTTPRequestHandler):
             FILES[(self.host(), urlparse(self.path).path)] = self.body()
         self.send("ok")
 
+    def do_POST(self):
+        raw = self.body()
+        whatsapp_post(self, urlparse(self.path), json.loads(raw or b"{}"))
+
     def do_GET(self):
         url = urlparse(self.path)
         key = (self.host(), url.path)
@@ -93,7 +98,9 @@ class Handler(BaseHTTPRequestHandler):
         self.send("not found", status=404)
 
 
-GROUPS = {g["code"]: g for g in json.load(open(os.path.join(HERE, "groups.json"), encoding="utf-8"))}
+DATA = json.load(open(os.path.join(HERE, "groups.json"), encoding="utf-8"))
+GROUPS = {g["code"]: dict(g, messages=[]) for g in DATA["groups"]}
+CONTACTS = DATA["contacts"]
 PAGE = 3  # groups a result page lists
 
 
@@ -134,7 +141,57 @@ def invite(h, url, query):
            % (name, esc(url.path.strip("/"))), "text/html; charset=utf-8")
 
 
-HOSTS = {"www.google.com": google, "chat.whatsapp.com": invite}
+def whatsapp(h, url, query):
+    if not url.path.startswith("/api/"):
+        return h.send(open(os.path.join(HERE, "whatsapp.html"), "rb").read(), "text/html; charset=utf-8")
+    with lock:
+        if url.path == "/api/state":
+            chats = [g for g in GROUPS.values() if not g.get("deleted")]
+            return h.send(json.dumps({"chats": chats, "contacts": CONTACTS}), "application/json")
+        g = GROUPS.get(url.path.split("/")[3]) if url.path.startswith("/api/groups/") else None
+        if g is None:
+            return h.send("{}", "application/json", 404)
+        return h.send(json.dumps(g), "application/json")
+
+
+def whatsapp_post(h, url, body):
+    """The page's actions: create or change a group, join, exit, delete, remove a member, send."""
+    parts = url.path.strip("/").split("/")  # api, groups, CODE, action
+    if parts[:2] != ["api", "groups"]:
+        return h.send("{}", "application/json", 404)
+    if len(parts) == 2:
+        with lock:
+            code = "Grupo%04d" % (len(GROUPS) + 1)
+            GROUPS[code] = g = {"code": code, "name": body.get("name", ""), "description": "", "image": body.get("image", ""),
+                                "members": list(body.get("members", [])), "member": True, "admin": True,
+                                "restricted": False, "announcement": False, "messages": []}
+        return h.send(json.dumps(g), "application/json")
+    with lock:
+        g = GROUPS.get(parts[2])
+    if g is None:
+        return h.send("{}", "application/json", 404)
+    action = parts[3] if len(parts) > 3 else ""
+    if action == "messages":
+        time.sleep(1)  # delivery takes a moment: the page shows a clock until then
+    with lock:
+        if action == "":
+            for k in ("name", "description", "restricted", "announcement"):
+                if k in body:
+                    g[k] = body[k]
+        elif action == "join":
+            g["member"] = True
+        elif action == "exit":
+            g["member"] = False
+        elif action == "delete":
+            g["deleted"] = True
+        elif action == "remove":
+            g["members"] = [m for m in g["members"] if m != body.get("member")]
+        elif action == "messages":
+            g["messages"].append(body)
+    h.send(json.dumps(g), "application/json")
+
+
+HOSTS = {"www.google.com": google, "chat.whatsapp.com": invite, "web.whatsapp.com": whatsapp}
 
 
 def main():

@@ -27,6 +27,14 @@ static class Modal
             {
                 // A file dialog gets FileName and its Open/Save button; any other modal window is recorded and closed.
                 var Accept = All(Dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
+                var Input = All(Dialog).OfType<TextBox>().FirstOrDefault();
+                if (Accept == null && Input != null && FileName != null)
+                {
+                    // An input box gets FileName as its answer.
+                    Input.Text = FileName;
+                    All(Dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+                    continue;
+                }
                 if (Accept == null) { Texts.Add(Dialog.GetType().Name); Dialog.Close(); continue; }
                 foreach (var Box in All(Dialog).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown)) Box.Text = FileName;
                 Accept.PerformClick();

@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Chrome;
 
 namespace WhatsGruposPro
 {
     /// <summary>
     /// Main window: the log list that configs.gerarlogs fills, the leads that FrmLeads lists, and
-    /// the buttons that open the tool windows.
+    /// the buttons that open the tool windows,
+    /// and the WhatsApp Web session whose open group gives the leads.
     /// </summary>
     [DesignerGenerated]
     public class FrmMain : Form
@@ -36,6 +40,8 @@ namespace WhatsGruposPro
             btnCriar = new System.Windows.Forms.Button();
             btnRemover = new System.Windows.Forms.Button();
             btnLeads = new System.Windows.Forms.Button();
+            abrirwhatsapp = new System.Windows.Forms.Button();
+            btnExtrairLeads = new System.Windows.Forms.Button();
             SuspendLayout();
             // 
             // btnExtrator
@@ -82,6 +88,28 @@ namespace WhatsGruposPro
             btnLeads.Text = "Leads";
             btnLeads.UseVisualStyleBackColor = false;
             // 
+            // abrirwhatsapp
+            // 
+            abrirwhatsapp.BackColor = System.Drawing.Color.DarkGreen;
+            abrirwhatsapp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            abrirwhatsapp.ForeColor = System.Drawing.Color.White;
+            abrirwhatsapp.Location = new System.Drawing.Point(12, 200);
+            abrirwhatsapp.Name = "abrirwhatsapp";
+            abrirwhatsapp.Size = new System.Drawing.Size(200, 38);
+            abrirwhatsapp.Text = "Abrir WhatsApp Web";
+            abrirwhatsapp.UseVisualStyleBackColor = false;
+            // 
+            // btnExtrairLeads
+            // 
+            btnExtrairLeads.BackColor = System.Drawing.Color.DarkGreen;
+            btnExtrairLeads.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            btnExtrairLeads.ForeColor = System.Drawing.Color.White;
+            btnExtrairLeads.Location = new System.Drawing.Point(12, 244);
+            btnExtrairLeads.Name = "btnExtrairLeads";
+            btnExtrairLeads.Size = new System.Drawing.Size(200, 38);
+            btnExtrairLeads.Text = "Extrair Leads";
+            btnExtrairLeads.UseVisualStyleBackColor = false;
+            // 
             // logs
             // 
             logs.FormattingEnabled = true;
@@ -100,6 +128,8 @@ namespace WhatsGruposPro
             Controls.Add(btnCriar);
             Controls.Add(btnRemover);
             Controls.Add(btnLeads);
+            Controls.Add(abrirwhatsapp);
+            Controls.Add(btnExtrairLeads);
             Name = "FrmMain";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "FrmMain";
@@ -251,6 +281,64 @@ namespace WhatsGruposPro
             }
         }
 
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        [System.Runtime.CompilerServices.AccessedThroughProperty("abrirwhatsapp")]
+        private System.Windows.Forms.Button _abrirwhatsapp;
+
+        internal virtual System.Windows.Forms.Button abrirwhatsapp
+        {
+            get
+            {
+                return _abrirwhatsapp;
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value_abrirwhatsapp_Click;
+                value_abrirwhatsapp_Click = new EventHandler(abrirwhatsapp_Click);
+                if (_abrirwhatsapp != null)
+                {
+                    _abrirwhatsapp.Click -= value_abrirwhatsapp_Click;
+                }
+
+                _abrirwhatsapp = value;
+                if (_abrirwhatsapp != null)
+                {
+                    _abrirwhatsapp.Click += value_abrirwhatsapp_Click;
+                }
+            }
+        }
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        [System.Runtime.CompilerServices.AccessedThroughProperty("btnExtrairLeads")]
+        private System.Windows.Forms.Button _btnExtrairLeads;
+
+        internal virtual System.Windows.Forms.Button btnExtrairLeads
+        {
+            get
+            {
+                return _btnExtrairLeads;
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value_btnExtrairLeads_Click;
+                value_btnExtrairLeads_Click = new EventHandler(btnExtrairLeads_Click);
+                if (_btnExtrairLeads != null)
+                {
+                    _btnExtrairLeads.Click -= value_btnExtrairLeads_Click;
+                }
+
+                _btnExtrairLeads = value;
+                if (_btnExtrairLeads != null)
+                {
+                    _btnExtrairLeads.Click += value_btnExtrairLeads_Click;
+                }
+            }
+        }
+
         private void FrmMain_Load(object sender, EventArgs e)
         {
             Text = ModuleConfig.App.NameApp;
@@ -274,6 +362,82 @@ namespace WhatsGruposPro
         private void btnLeads_Click(object sender, EventArgs e)
         {
             My.MyProject.Forms.FrmLeads.Show();
+        }
+    
+        private IWebDriver whatsapp;
+
+        private void abrirwhatsapp_Click(object sender, EventArgs e)
+        {
+            switch (abrirwhatsapp.Text ?? "")
+            {
+                case "Abrir WhatsApp Web":
+                    {
+                        abrirwhatsapp.Text = "Abrindo WhatsApp Web...";
+                        abrirwhatsapp.Enabled = false;
+                        var service = ChromeDriverService.CreateDefaultService();
+                        service.HideCommandPromptWindow = true;
+                        var options = new ChromeOptions();
+                        options.AddArguments("user-data-dir=" + configs.GetDataProfile() + @"\accounts\default");
+                        try
+                        {
+                            whatsapp = new ChromeDriver(service, options);
+                            whatsapp.Navigate().GoToUrl("https://web.whatsapp.com");
+                            abrirwhatsapp.Text = "Fechar WhatsApp Web";
+                        }
+                        catch (Exception ex)
+                        {
+                            ProjectData.SetProjectError(ex);
+                            abrirwhatsapp.Text = "Abrir WhatsApp Web";
+                            Interaction.MsgBox("Não é possivel iniciar o navegador, já existe uma instância aberto.", MsgBoxStyle.Critical, ModuleConfig.App.NameApp);
+                            ProjectData.ClearProjectError();
+                        }
+
+                        abrirwhatsapp.Enabled = true;
+                        break;
+                    }
+                case "Fechar WhatsApp Web":
+                    {
+                        try
+                        {
+                            whatsapp.Close();
+                            whatsapp.Quit();
+                        }
+                        catch (Exception ex)
+                        {
+                            ProjectData.SetProjectError(ex);
+                            ProjectData.ClearProjectError();
+                        }
+
+                        abrirwhatsapp.Text = "Abrir WhatsApp Web";
+                        break;
+                    }
+            }
+        }
+
+        // Adds one "group,member" lead per member of the group open in WhatsApp Web.
+        private void btnExtrairLeads_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string grupo = whatsapp.FindElement(By.CssSelector("[data-testid='conversation-info-header-chat-title']")).Text;
+                int total = 0;
+                foreach (string membro in WA.GetGroupContacts((ChromeDriver)whatsapp).Split(','))
+                {
+                    if (Operators.CompareString(membro.Trim(), "", false) != 0)
+                    {
+                        Leads.Add(grupo + "," + membro.Trim());
+                        total++;
+                    }
+                }
+
+                configs.gerarlogs("Leads extraídos do grupo " + grupo + ": " + Conversions.ToString(total));
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Interaction.MsgBox("Abra um grupo no WhatsApp Web para extrair os leads.", MsgBoxStyle.Critical, ModuleConfig.App.NameApp);
+                ProjectData.ClearProjectError();
+            }
         }
     }
 }
