@@ -112,4 +112,109 @@ public class WhatsAppTests
         Assert.Equal("Olá Ana", (string)Messages[1]["caption"]);
         Assert.Equal("data:audio/ogg;base64," + Convert.ToBase64String(File.ReadAllBytes(Audio)), (string)Messages[2]["body"]);
     }
+
+    [Fact]
+    public void CreatesNumberedGroupsAndSavesTheirInvites()
+    {
+        var f = MyProject.Forms.CreateGroups;
+        f.Show();
+        f.abrirwhatsapp.PerformClick();
+        try
+        {
+            Assert.Equal(new[] { "Imagem não carregada para colocar no grupo" }, Modal.Answer("OK", f.Button2.PerformClick));
+            string Image = Picture();
+            Modal.Answer("OK", () => f.PictureBox1.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.PictureBox1, new object[] { EventArgs.Empty }), Image);
+            f.TextBox1.Text = "Lançamento";
+            f.RichTextBox1.Text = "Grupo de lançamento";
+            f.NumericUpDown1.Value = 2;
+            f.NumericUpDown2.Value = 5;
+            f.CheckBox1.Checked = true;
+            f.CheckBox2.Checked = true;
+            Modal.Answer("OK", f.Button2.PerformClick, "Bruno");
+            Modal.Until(() => f.Button2.Text == "Iniciar Criação de Grupos", 120);
+
+            var Links = Enumerable.Range(0, 2).Select(i => (string)((ListBox)typeof(CreateGroups).GetField("listadeGrupos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).Items[i]).ToArray();
+            for (int i = 0; i < 2; i++)
+            {
+                var g = Group(Links[i].Split('/').Last());
+                Assert.Equal("Lançamento #" + (5 + i), (string)g["name"]);
+                Assert.Equal("Grupo de lançamento", (string)g["description"]);
+                Assert.StartsWith("data:image/png;base64,", (string)g["image"]);
+                Assert.Equal(new[] { "+55 81 90000-0002" }, g["members"].Select(m => (string)m));
+                Assert.True((bool)g["restricted"] && (bool)g["announcement"]);
+            }
+            string Saved = Path.Combine(Dir, "grupos.txt");
+            File.Delete(Saved);
+            Assert.Equal(new[] { "Exportação Concluída" }, Modal.Answer("OK", f.Button1.PerformClick, Saved));
+            Assert.Equal(Links, File.ReadAllLines(Saved));
+        }
+        finally { f.abrirwhatsapp.PerformClick(); f.Close(); }
+    }
+
+    [Fact]
+    public void RemovesTheCheckedMembersOrLeavesAndDeletesTheGroup()
+    {
+        string Code = (string)NewGroup("Remover membros", "+55 81 95555-0001", "+55 81 95555-0002", "+55 81 95555-0003", "+55 81 95555-0004")["code"];
+        string List = Path.Combine(Dir, "membros.csv");
+        File.WriteAllLines(List, new[] { "Ana,+55 81 95555-0001", "Bruno,+55 81 95555-0003", "Carla,+55 81 95555-0004", "81955550002" });
+
+        foreach (bool Delete in new[] { false, true })
+        {
+            var f = new FrmRemove();
+            f.Show();
+            f.abrirwhatsapp.PerformClick();
+            try
+            {
+                Assert.Equal(new[] { "Importação Concluída" }, Modal.Answer("OK", f.Button1.PerformClick, List));
+                Assert.Equal(4, f.numeros.Items.Count);
+                f.numeros.SetItemChecked(0, true);
+                f.numeros.SetItemChecked(1, true);
+                var Driver = DriverOf(f);
+                OpenChat(Driver, "Remover membros");
+                if (!Delete)
+                {
+                    Driver.FindElement(By.CssSelector("[data-testid='conversation-info-header-chat-title']")).Click();
+                    Driver.FindElement(By.Id("members-row")).Click();
+                }
+                f.CheckBox1.Checked = Delete;
+                f.Button3.PerformClick();
+                var Worker = (Thread)typeof(FrmRemove).GetField("theads", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                Modal.Until(() => !Worker.IsAlive, 60);
+            }
+            finally { f.abrirwhatsapp.PerformClick(); f.Close(); }
+
+            var g = Group(Code);
+            Assert.Equal(new[] { "+55 81 95555-0002", "+55 81 95555-0004" }, g["members"].Select(m => (string)m));
+            Assert.Equal(Delete, (bool?)g["deleted"] ?? false);
+            Assert.Equal(!Delete, (bool)g["member"]);
+        }
+    }
+
+    [Fact]
+    public void ExtractsTheOpenGroupsMembersAsLeads()
+    {
+        var Main = MyProject.Forms.FrmMain;
+        Main.Leads.Clear();
+        Main.Show();
+        Main.abrirwhatsapp.PerformClick();
+        try
+        {
+            OpenChat(DriverOf(Main), "Vendas Recife PE");
+            Main.btnExtrairLeads.PerformClick();
+        }
+        finally { Main.abrirwhatsapp.PerformClick(); }
+        Assert.Equal(3, Main.Leads.Count);
+        Assert.StartsWith("Leads extraídos do grupo Vendas Recife PE: 3|", (string)Main.logs.Items[Main.logs.Items.Count - 1]);
+
+        var Leads = MyProject.Forms.FrmLeads;
+        Leads.Show();
+        Assert.Equal("Lista de Contatos (3):", Leads.Label6.Text);
+        Assert.Equal(3, Leads.lstLeads.Rows.Count);
+        string Saved = Path.Combine(Dir, "leads.txt");
+        File.Delete(Saved);
+        Modal.Answer("OK", Leads.salvar.PerformClick, Saved);
+        Assert.Equal(new[] { "Vendas Recife PE,+55 81 90000-0001", "Vendas Recife PE,+55 81 90000-0002", "Vendas Recife PE,+55 81 90000-0003" }, File.ReadAllLines(Saved));
+        Leads.Close();
+        Main.Close();
+    }
 }
