@@ -18,8 +18,9 @@ fi
 grep -q "127.0.0.1 $hosts" /etc/hosts || echo "127.0.0.1 $hosts" >> /etc/hosts
 
 if [ ! -f "$run/standin.crt" ]; then
+  # A new subject each time: Mono picks the issuer by subject, so an older stand-in certificate must not share it.
   san=$(for h in $hosts; do printf 'DNS:%s,' "$h"; done)
-  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=Local stand-in" \
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=Local stand-in $(date +%s)" \
     -keyout "$run/standin.key" -out "$run/standin.crt" \
     -addext "subjectAltName=${san%,}" -addext "basicConstraints=critical,CA:TRUE" 2>/dev/null
 fi
