@@ -163,7 +163,7 @@ def whatsapp_post(h, url, body):
         with lock:
             code = "Grupo%04d" % (len(GROUPS) + 1)
             GROUPS[code] = g = {"code": code, "name": body.get("name", ""), "description": "", "image": body.get("image", ""),
-                                "members": list(body.get("members", [])), "member": True, "admin": True,
+                                "members": list(body.get("members", [])), "member": True,
                                 "restricted": False, "announcement": False, "messages": []}
         return h.send(json.dumps(g), "application/json")
     with lock:
