@@ -52,12 +52,12 @@ public class BraroRelTests
 
         var Doc = new XWPFDocument();
         Doc.CreateParagraph().CreateRun().SetText("mail x@a.example or");
-        Doc.CreateParagraph().CreateRun().SetText("y@b.example");
+        Doc.CreateParagraph().CreateRun().SetText("write to y@b.example.");
         using (var f = File.Create(Path.Combine(Dir, "d.docx"))) Doc.Write(f);
         Assert.Equal(new[] { "x@a.example", "y@b.example" }, new Project(Path.Combine(Dir, "d.docx"), Project.FileTypes.Word).Emails.Select(m => m.Email));
 
-        File.WriteAllBytes(Path.Combine(Dir, "e.doc"), new byte[] { 0xD0, 0xCF, 0, 0x20 }.Concat(System.Text.Encoding.ASCII.GetBytes("z@c.example ")).ToArray());
-        Assert.Equal("z@c.example", new Project(Path.Combine(Dir, "e.doc"), Project.FileTypes.Word).Emails.Single().Email);
+        // Saved by LibreOffice as Word 97-2003: its text lies in UTF-16 pieces.
+        Assert.Equal(new[] { "ana@localhost", "ANA@localhost", "carl@127.0.0.1", "bad@", "@x.com", "x@nosuch.invalid" }, new Project(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "list.doc"), Project.FileTypes.Word).Emails.Select(m => m.Email));
     }
 
     static string WriteText(string Name, string Content)
@@ -80,17 +80,23 @@ public class BraroRelTests
     [Fact]
     public void MarkSelectedAndResetAll()
     {
-        var p = Checked();
+        // Doubles kept, and marked in filtered views: each selected row's own entry changes.
+        var p = Open("mark.txt", "ana@localhost ANA@localhost\nbob@nosuch.invalid;bad@", "No");
+        Modal.Answer("OK", () => MainForm.CheckAll(p));
         Assert.Equal(new[] { "Please select email!" }, Modal.Answer("OK", () => { p.dgv.ClearSelection(); p.SetState(VerifyEmailsProjects.FilterType.Valid); }));
 
-        p.dgv.Rows[2].Cells[0].Selected = true;
+        p.SetFilter(VerifyEmailsProjects.FilterType.Invalid);
+        p.dgv.Rows[1].Cells[0].Selected = true;
         p.SetState(VerifyEmailsProjects.FilterType.Valid);
+        p.SetFilter(VerifyEmailsProjects.FilterType.Valid);
         p.dgv.ClearSelection();
-        p.dgv.Rows[0].Cells[2].Selected = true;
+        p.dgv.Rows[1].Cells[2].Selected = true;
         p.SetState(VerifyEmailsProjects.FilterType.All);
-        Assert.Equal(new[] { "ana@localhost=Unchecked", "bob@nosuch.invalid=Invalid", "bad@=Valid" }, States(p));
-        Assert.True(p.TheProject.Emails[2].IsValid && p.TheProject.Emails[2].IsChecked);
-        Assert.False(p.TheProject.Emails[0].IsChecked);
+        Assert.Equal(new[] { "ana@localhost=Valid", "ANA@localhost=Unchecked", "bad@=Valid" }, States(p));
+        p.SetFilter(VerifyEmailsProjects.FilterType.All);
+        Assert.Equal(new[] { "ana@localhost=Valid", "ANA@localhost=Unchecked", "bob@nosuch.invalid=Invalid", "bad@=Valid" }, States(p));
+        Assert.True(p.TheProject.Emails[3].IsValid && p.TheProject.Emails[3].IsChecked);
+        Assert.False(p.TheProject.Emails[1].IsChecked);
 
         p.ResetAllStates();
         Assert.All(States(p), s => Assert.EndsWith("=Unchecked", s));
@@ -107,6 +113,11 @@ public class BraroRelTests
         Assert.Equal(new[] { "bob@nosuch.invalid=Invalid", "bad@=Invalid" }, States(p));
         p.SetFilter(VerifyEmailsProjects.FilterType.All);
         Assert.Equal(3, States(p).Length);
+
+        // Entries never checked are not invalid.
+        p.ResetAllStates();
+        p.SetFilter(VerifyEmailsProjects.FilterType.Invalid);
+        Assert.Empty(States(p));
     }
 
     [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using NPOI.POIFS.FileSystem;
 using NPOI.SS.UserModel;
 using NPOI.XWPF.UserModel;
 
@@ -29,7 +30,8 @@ namespace BraroRel
         public int DuplacatesNbr = 0;
 
         /// <summary>
-        /// Reads the file's text and keeps, in order, every token that holds an '@'.
+        /// Reads the file's text and keeps, in order, every token that holds an '@', less a full
+        /// stop that ends it.
         /// </summary>
         public Project(string FileName, FileTypes type)
         {
@@ -40,14 +42,14 @@ namespace BraroRel
             else if (type == FileTypes.Word && Path.GetExtension(FileName).ToUpper() == ".DOCX")
                 Text = ReadWord(FileName);
             else if (type == FileTypes.Word)
-                Text = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(FileName));
+                Text = ReadDoc(FileName);
             else
                 Text = File.ReadAllText(FileName);
 
             foreach (string Token in Text.Split(new char[] { ' ', '\t', '\r', '\n', ',', ';', '"', '\'' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (Token.Contains("@"))
-                    Emails.Add(new EmailInfo { Email = Token, Log = "" });
+                    Emails.Add(new EmailInfo { Email = Token.TrimEnd('.'), Log = "" });
             }
         }
 
@@ -84,6 +86,54 @@ namespace BraroRel
             }
 
             return Text.ToString();
+        }
+
+        /// <summary>
+        /// A Word 97-2003 file keeps its text in pieces that the piece table (the Clx in the table
+        /// stream, placed by the FIB) lists: each piece is UTF-16LE, or cp1252 where flagged.
+        /// </summary>
+        string ReadDoc(string FileName)
+        {
+            POIFSFileSystem Fs;
+
+            using (FileStream Stream = File.OpenRead(FileName))
+                Fs = new POIFSFileSystem(Stream);
+
+            byte[] Word = ReadStream(Fs, "WordDocument");
+            byte[] Table = ReadStream(Fs, (BitConverter.ToUInt16(Word, 0x000A) & 0x0200) != 0 ? "1Table" : "0Table");
+
+            // skip the Prc entries of the Clx; the Pcdt follows them
+            int Pos = BitConverter.ToInt32(Word, 0x01A2);
+
+            while (Table[Pos] == 0x01)
+                Pos += 3 + BitConverter.ToInt16(Table, Pos + 1);
+
+            int Plc = Pos + 5;
+            int Pieces = (BitConverter.ToInt32(Table, Pos + 1) - 4) / 12;
+            StringBuilder Text = new StringBuilder();
+
+            for (int i = 0; i < Pieces; i++)
+            {
+                int Count = BitConverter.ToInt32(Table, Plc + 4 * (i + 1)) - BitConverter.ToInt32(Table, Plc + 4 * i);
+                int Fc = BitConverter.ToInt32(Table, Plc + 4 * (Pieces + 1) + 8 * i + 2);
+
+                if ((Fc & 0x40000000) != 0)
+                    Text.Append(Encoding.GetEncoding(1252).GetString(Word, (Fc & 0x3FFFFFFF) / 2, Count));
+                else
+                    Text.Append(Encoding.Unicode.GetString(Word, Fc & 0x3FFFFFFF, 2 * Count));
+            }
+
+            return Text.ToString();
+        }
+
+        static byte[] ReadStream(POIFSFileSystem Fs, string Name)
+        {
+            using (DocumentInputStream Stream = Fs.CreateDocumentInputStream(Name))
+            {
+                byte[] Bytes = new byte[Stream.Available()];
+                Stream.Read(Bytes);
+                return Bytes;
+            }
         }
 
         public bool HasDoubles

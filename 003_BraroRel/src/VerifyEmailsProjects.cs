@@ -89,9 +89,9 @@ namespace BraroRel
 
             for (int i = 0; i < TheProject.Emails.Count; i++)
             {
-                // Row i mirrors Emails[i]. Columns are email, icon, state and log. Images 0, 1 and
-                // 2 are the unchecked, valid and invalid icons.
-                dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[0], "Unchecked", "" });
+                // Row i mirrors Emails[i], and its Tag holds i. Columns are email, icon, state and
+                // log. Images 0, 1 and 2 are the unchecked, valid and invalid icons.
+                dgv.Rows[dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[0], "Unchecked", "" })].Tag = i;
             }
         }
 
@@ -224,9 +224,9 @@ namespace BraroRel
             {
                 int SelectedRow = dgv.SelectedCells[i].RowIndex;
 
-                // The grid row index is also used as the index into TheProject.Emails. This holds
-                // only while the grid lists every email in list order, as OutEmails builds it.
-                Project.EmailInfo Info = TheProject.Emails[SelectedRow];
+                // The row's Tag holds its index into TheProject.Emails, in any view.
+                int Index = (int)dgv.Rows[SelectedRow].Tag;
+                Project.EmailInfo Info = TheProject.Emails[Index];
 
 
                 if (Type == FilterType.All)
@@ -258,14 +258,14 @@ namespace BraroRel
 
 
                 //save back
-                TheProject.Emails[SelectedRow] = Info;
+                TheProject.Emails[Index] = Info;
 
             }
         }
 
         /// <summary>
         /// Rebuilds the grid from TheProject.Emails, so after filtering, row positions no longer
-        /// match list indices.
+        /// match list indices; each row's Tag keeps its list index.
         /// </summary>
         public void SetFilter(FilterType Type)
         {
@@ -276,15 +276,15 @@ namespace BraroRel
             {
                 if (Type == FilterType.Invalid)
                 {
-                    if (!TheProject.Emails[i].IsValid)
-                        dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[2], "Invalid", TheProject.Emails[i].Log });
+                    if (TheProject.Emails[i].IsChecked && !TheProject.Emails[i].IsValid)
+                        dgv.Rows[dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[2], "Invalid", TheProject.Emails[i].Log })].Tag = i;
                 }
 
                 if (Type == FilterType.Valid)
                 {
 
                     if (TheProject.Emails[i].IsValid)
-                        dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[1], "Valid", TheProject.Emails[i].Log });
+                        dgv.Rows[dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[1], "Valid", TheProject.Emails[i].Log })].Tag = i;
                 }
 
 
@@ -293,11 +293,11 @@ namespace BraroRel
                     // Checked-and-invalid is tested first. Any entry with IsValid set shows as
                     // Valid whether or not IsChecked is set.
                     if (TheProject.Emails[i].IsChecked && !TheProject.Emails[i].IsValid)
-                        dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[2], "Invalid", TheProject.Emails[i].Log });
+                        dgv.Rows[dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[2], "Invalid", TheProject.Emails[i].Log })].Tag = i;
                     else if (TheProject.Emails[i].IsValid)
-                        dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[1], "Valid", TheProject.Emails[i].Log });
+                        dgv.Rows[dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[1], "Valid", TheProject.Emails[i].Log })].Tag = i;
                     else if (!TheProject.Emails[i].IsChecked)
-                        dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[0], "Unchecked", TheProject.Emails[i].Log });
+                        dgv.Rows[dgv.Rows.Add(new object[] { TheProject.Emails[i].Email, imageList.Images[0], "Unchecked", TheProject.Emails[i].Log })].Tag = i;
                 }
             }
         }
