@@ -27,6 +27,7 @@ namespace WhatsGruposPro
 				{
 					update.Items.Add(streamReader.ReadLine());
 				}
+				responseStream.Close();
 				HttpWebRequest httpWebRequest2 = (HttpWebRequest)WebRequest.Create("https://updates.example/atualizacao/permissions/block.txt");
 				responseStream = httpWebRequest2.GetResponse();
 				StreamReader streamReader2 = new StreamReader(responseStream.GetResponseStream(), Encoding.UTF8);
@@ -34,6 +35,7 @@ namespace WhatsGruposPro
 				{
 					block.Items.Add(streamReader2.ReadLine());
 				}
+				responseStream.Close();
 				return result;
 			}
 
