@@ -124,6 +124,9 @@ public class WhatsAppTests
             Assert.Equal(new[] { "Imagem não carregada para colocar no grupo" }, Modal.Answer("OK", f.Button2.PerformClick));
             string Image = Picture();
             Modal.Answer("OK", () => f.PictureBox1.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.PictureBox1, new object[] { EventArgs.Empty }), Image);
+            f.TextBox1.Text = "";
+            Assert.Equal(new[] { "Insira um nome de grupo" }, Modal.Answer("OK", f.Button2.PerformClick));
+            Assert.Equal("Iniciar Criação de Grupos", f.Button2.Text);
             f.TextBox1.Text = "Lançamento";
             f.RichTextBox1.Text = "Grupo de lançamento";
             f.NumericUpDown1.Value = 2;

@@ -999,6 +999,7 @@ namespace WhatsGruposPro
                 if (Operators.CompareString(TextBox1.Text, "", false) == 0)
                 {
                     Interaction.MsgBox("Insira um nome de grupo", MsgBoxStyle.Critical, ModuleConfig.App.NameApp);
+                    return;
                 }
 
                 string _switch = Button2.Text;
