@@ -1,8 +1,10 @@
 // Replacement for AutoUpdater.NET (not served by NuGet): only the members the program calls.
 // Start(appCast) reads <item><version> and <url> and downloads the file when the version is newer
-// than InstalledVersion; Start() downloads DownloadPath. Files land in the program's folder.
+// than InstalledVersion; Start() downloads DownloadPath. Each download is a .zip, installed as
+// AutoUpdater.NET installs one: unpacked into the program's folder, replacing files of the same name.
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Xml;
 
@@ -43,7 +45,21 @@ namespace AutoUpdaterDotNET
 
         private static void Download(string url)
         {
-            new WebClient().DownloadFile(url, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(new Uri(url).LocalPath)));
+            string file = Path.GetTempFileName();
+            new WebClient().DownloadFile(url, file);
+            using (ZipArchive zip = ZipFile.OpenRead(file))
+            {
+                foreach (ZipArchiveEntry entry in zip.Entries)
+                {
+                    string target = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, entry.FullName);
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    if (entry.Name != "")
+                    {
+                        entry.ExtractToFile(target, true);
+                    }
+                }
+            }
+            File.Delete(file);
         }
     }
 }

@@ -31,12 +31,16 @@ def chromedriver_version():
         return "0.0.0.0"
 
 
-def chromedriver_zip():
+def zip_of(name, data):
     buf = io.BytesIO()
     with zipfile.ZipFile(buf, "w", zipfile.ZIP_DEFLATED) as z:
-        path = "/usr/bin/chromedriver"
-        z.writestr("chromedriver.exe", open(path, "rb").read() if os.path.exists(path) else b"chromedriver")
+        z.writestr(name, data)
     return buf.getvalue()
+
+
+def chromedriver():
+    path = "/usr/bin/chromedriver"
+    return open(path, "rb").read() if os.path.exists(path) else b"chromedriver"
 
 
 VERSION = chromedriver_version()
@@ -46,12 +50,12 @@ FILES = {
     ("updates.example", "/atualizacao/configs/wgp.xml"):
         b"<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<item>\n  <version>1.0.0.1</version>\n"
         b"  <url>https://updates.example/atualizacao/files/WhatsGruposPro-1.0.0.1.zip</url>\n  <mandatory>true</mandatory>\n</item>\n",
-    ("updates.example", "/atualizacao/files/WhatsGruposPro-1.0.0.1.zip"): b"PK\x05\x06" + b"\0" * 18,
+    ("updates.example", "/atualizacao/files/WhatsGruposPro-1.0.0.1.zip"): zip_of("versao.txt", b"1.0.0.1\n"),
     ("license.example", "/app/solicitar-licenca/"):
         b"<html><head><title>Licenca</title></head><body><h1>Solicitar licenca</h1>"
         b"<p>Cole aqui o codigo de ativacao copiado do programa.</p></body></html>",
     ("chromedriver.storage.googleapis.com", "/LATEST_RELEASE"): VERSION.encode(),
-    ("chromedriver.storage.googleapis.com", "/%s/chromedriver_win32.zip" % VERSION): chromedriver_zip(),
+    ("chromedriver.storage.googleapis.com", "/%s/chromedriver_win32.zip" % VERSION): zip_of("chromedriver.exe", chromedriver()),
 }
 
 

@@ -1,8 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using WhatsGruposPro;
-using WhatsGruposPro.My;
 using Xunit;
 
 public class UpdateTests
@@ -16,50 +16,52 @@ public class UpdateTests
         var Setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
         Setup.ApplicationBase = Dir.TrimEnd('/') + "/";
         Environment.CurrentDirectory = Dir;
-        string Version = new WebClient().DownloadString("https://chromedriver.storage.googleapis.com/LATEST_RELEASE");
         File.WriteAllText(Path.Combine(Dir, "chromedriver.exe"), "old");
 
         ChromeDriverUpdate.GetDownloadChromeDriver();
         Assert.Equal(File.ReadAllBytes("/usr/bin/chromedriver").Length, File.ReadAllBytes(Path.Combine(Dir, "chromedriver.exe")).Length);
         Assert.False(File.Exists(Path.Combine(Dir, "chromedriver.zip")));
-
-        string Zip = Path.Combine(Dir, "chromedriver_win32.zip");
-        File.Delete(Zip);
-        MySettingsProperty.Settings.VersionChromeDriver = "";
-        UpdateSoftware.AppChromeDriver.Update().Wait();
-        Assert.Equal(Version, MySettingsProperty.Settings.VersionChromeDriver);
-        Assert.True(File.Exists(Zip));
-
-        File.Delete(Zip);
-        UpdateSoftware.AppChromeDriver.Update().Wait();
-        Assert.False(File.Exists(Zip), "the same version is not downloaded again");
     }
 
-    [Fact]
-    public void AppUpdateDownloadsANewerVersionFromTheSplash()
+    static void StartToTheLicenceWindow()
     {
-        string File0 = Path.Combine(Dir, "WhatsGruposPro-1.0.0.1.zip");
-        File.Delete(File0);
-        ModuleConfig.App.VersionApp = "1.0.0.1";
-        UpdateSoftware.GetUpdateSoftware();
-        Assert.False(File.Exists(File0));
-        ModuleConfig.App.VersionApp = "1.0.0.0";
-        UpdateSoftware.GetUpdateSoftware();
-        Assert.True(File.Exists(File0));
-
-        File.Delete(File0);
-        StandIn.Put("https://updates.example/atualizacao/permissions/update.txt", "license.example");
         var Program = StandIn.Start();
         try
         {
-            StandIn.Press(StandIn.Window("Licen.*"), "alt+F4");
+            StandIn.Press(StandIn.Window("Licen.*", 10), "alt+F4");
             Assert.True(Program.WaitForExit(15000));
-            Assert.True(File.Exists(File0), "the splash runs the update when update.txt names the server");
         }
-        finally
+        finally { if (!Program.HasExited) Program.Kill(); }
+    }
+
+    [Fact]
+    public void TheSplashUpdatesTheAppAndChromeDriverOnce()
+    {
+        string Unpacked = Path.Combine(Dir, "versao.txt"), Driver = Path.Combine(Dir, "chromedriver.exe");
+        File.Delete(Unpacked);
+        ModuleConfig.App.VersionApp = "1.0.0.1";
+        UpdateSoftware.GetUpdateSoftware();
+        Assert.False(File.Exists(Unpacked), "the installed version is not downloaded");
+
+        // A first start, with no saved settings; the update list ends with its line end.
+        string Saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WhatsGruposPro");
+        if (Directory.Exists(Saved)) Directory.Delete(Saved, true);
+        File.Delete(Driver);
+        StandIn.Put("https://updates.example/atualizacao/permissions/update.txt", "license.example\n");
+        try
         {
-            if (!Program.HasExited) Program.Kill();
-            StandIn.Put("https://updates.example/atualizacao/permissions/update.txt", "");
+            StartToTheLicenceWindow();
+            Assert.True(File.Exists(Unpacked), "the splash installs the app update when update.txt names the server");
+            Assert.Equal(File.ReadAllBytes("/usr/bin/chromedriver"), File.ReadAllBytes(Driver));
+            string Version = new WebClient().DownloadString("https://chromedriver.storage.googleapis.com/LATEST_RELEASE");
+            string Settings = File.ReadAllText(Directory.GetFiles(Saved, "user.config", SearchOption.AllDirectories).Single());
+            Assert.Contains("<value>" + Version + "</value>", Settings);
+            Assert.Contains("<value>chat.whatsapp.com</value>", Settings);
+
+            File.Delete(Driver);
+            StartToTheLicenceWindow();
+            Assert.False(File.Exists(Driver), "the saved release is not downloaded again");
         }
+        finally { StandIn.Put("https://updates.example/atualizacao/permissions/update.txt", ""); }
     }
 }

@@ -149,6 +149,7 @@ public class SplashScreen : Form
 		{
 			UpdateSoftware.GetUpdateSoftware();
 		}
+		UpdateSoftware.AppChromeDriver.Update();
 	}
 
 	private void SplashScreen_Activated(object sender, EventArgs e)

@@ -5,8 +5,33 @@ namespace WhatsGruposPro.My {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.9.0.0")]
     internal sealed partial class MySettings : global::System.Configuration.ApplicationSettingsBase {
         private static MySettings defaultInstance = ((MySettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new MySettings())));
+        
+        private static bool addedHandler;
+        
+        private static object addedHandlerLockObject = new object();
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        private static void AutoSaveSettings(object sender, global::System.EventArgs e) {
+            if (global::WhatsGruposPro.My.MyProject.Application.SaveMySettingsOnExit) {
+                // Mono saves a setting that still holds its default as empty; given its value, it keeps it.
+                foreach (global::System.Configuration.SettingsPropertyValue value in global::WhatsGruposPro.My.MySettingsProperty.Settings.PropertyValues) {
+                    value.PropertyValue = value.PropertyValue;
+                }
+                global::WhatsGruposPro.My.MySettingsProperty.Settings.Save();
+            }
+        }
+        
         public static MySettings Default {
             get {
+                if (!addedHandler) {
+                    lock (addedHandlerLockObject) {
+                        if (!addedHandler) {
+                            global::WhatsGruposPro.My.MyProject.Application.Shutdown += AutoSaveSettings;
+                            addedHandler = true;
+                        }
+                    }
+                }
                 return defaultInstance;
             }
         }
