@@ -51,12 +51,7 @@ namespace AutoUpdaterDotNET
             {
                 foreach (ZipArchiveEntry entry in zip.Entries)
                 {
-                    string target = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, entry.FullName);
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    if (entry.Name != "")
-                    {
-                        entry.ExtractToFile(target, true);
-                    }
+                    entry.ExtractToFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, entry.FullName), true);
                 }
             }
             File.Delete(file);

@@ -9,9 +9,8 @@ using OpenQA.Selenium.Chrome;
 namespace WhatsGruposPro
 {
     /// <summary>
-    /// Main window: the log list that configs.gerarlogs fills, the leads that FrmLeads lists, and
-    /// the buttons that open the tool windows,
-    /// and the WhatsApp Web session whose open group gives the leads.
+    /// Main window: the log list that configs.gerarlogs fills, the leads that FrmLeads lists, the
+    /// buttons that open the tool windows, and the WhatsApp Web session whose open group gives the leads.
     /// </summary>
     [DesignerGenerated]
     public class FrmMain : Form
