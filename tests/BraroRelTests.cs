@@ -56,8 +56,8 @@ public class BraroRelTests
         using (var f = File.Create(Path.Combine(Dir, "d.docx"))) Doc.Write(f);
         Assert.Equal(new[] { "x@a.example", "y@b.example" }, new Project(Path.Combine(Dir, "d.docx"), Project.FileTypes.Word).Emails.Select(m => m.Email));
 
-        // Saved by LibreOffice as Word 97-2003: its text lies in UTF-16 pieces.
-        Assert.Equal(new[] { "ana@localhost", "ANA@localhost", "carl@127.0.0.1", "bad@", "@x.com", "x@nosuch.invalid" }, new Project(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "list.doc"), Project.FileTypes.Word).Emails.Select(m => m.Email));
+        // Saved by LibreOffice as Word 97-2003, with a mailto link (a field), a line break and a table.
+        Assert.Equal(new[] { "ana@localhost", "ANA@localhost", "x@nosuch.invalid", "bad@", "@x.com", "eve@localhost", "carl@127.0.0.1" }, new Project(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "words.doc"), Project.FileTypes.Word).Emails.Select(m => m.Email));
     }
 
     static string WriteText(string Name, string Content)

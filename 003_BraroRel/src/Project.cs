@@ -90,7 +90,9 @@ namespace BraroRel
 
         /// <summary>
         /// A Word 97-2003 file keeps its text in pieces that the piece table (the Clx in the table
-        /// stream, placed by the FIB) lists: each piece is UTF-16LE, or cp1252 where flagged.
+        /// stream, placed by the FIB) lists: each piece is UTF-16LE, or cp1252 where flagged. Fields'
+        /// instructions are left out, and Word's marks below U+0020 (cell, row, line and field ends)
+        /// end a token.
         /// </summary>
         string ReadDoc(string FileName)
         {
@@ -123,7 +125,27 @@ namespace BraroRel
                     Text.Append(Encoding.Unicode.GetString(Word, Fc & 0x3FFFFFFF, 2 * Count));
             }
 
-            return Text.ToString();
+            // a field's instruction runs from its 0x13 up to its 0x14, or its 0x15 where it shows no text
+            StringBuilder Shown = new StringBuilder();
+            Stack<bool> InInstruction = new Stack<bool>();
+
+            foreach (char c in Text.ToString())
+            {
+                if (c == '\x13')
+                    InInstruction.Push(true);
+                else if (c == '\x14' && InInstruction.Count > 0)
+                {
+                    InInstruction.Pop();
+                    InInstruction.Push(false);
+                }
+                else if (c == '\x15' && InInstruction.Count > 0)
+                    InInstruction.Pop();
+
+                if (!InInstruction.Contains(true))
+                    Shown.Append(c < ' ' ? '\n' : c);
+            }
+
+            return Shown.ToString();
         }
 
         static byte[] ReadStream(POIFSFileSystem Fs, string Name)
