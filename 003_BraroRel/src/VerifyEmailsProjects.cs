@@ -153,7 +153,7 @@ namespace BraroRel
             {
                 if (dgv.Rows[i].Cells[2].Value.ToString() == "Valid")
                     CountValid++;
-                else
+                else if (dgv.Rows[i].Cells[2].Value.ToString() == "Invalid")
                     CountInvailid++;
             }
 
