@@ -1,7 +1,7 @@
 // Replacement for AutoUpdater.NET (not served by NuGet): only the members the program calls.
 // Start(appCast) reads <item><version> and <url> and downloads the file when the version is newer
-// than InstalledVersion; Start() downloads DownloadPath. Each download is a .zip, installed as
-// AutoUpdater.NET installs one: unpacked into the program's folder, replacing files of the same name.
+// than InstalledVersion. The download is a .zip, installed as AutoUpdater.NET installs one:
+// unpacked into the program's folder, replacing files of the same name.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -25,8 +25,6 @@ namespace AutoUpdaterDotNET
 
         public static Mode UpdateMode;
 
-        public static string DownloadPath;
-
         public static void Start(string appCast)
         {
             XmlDocument doc = new XmlDocument();
@@ -36,11 +34,6 @@ namespace AutoUpdaterDotNET
             {
                 Download(doc.SelectSingleNode("//item/url").InnerText.Trim());
             }
-        }
-
-        public static void Start()
-        {
-            Download(DownloadPath);
         }
 
         private static void Download(string url)

@@ -24,7 +24,11 @@ public class GroupSearchTests
             Assert.Equal("Fechar Google", f.abrir_google.Text);
             f.palavra_chave.Text = "vendas"; f.city.Text = "Recife"; f.uf.Text = "PE"; f.origem.Text = "facebook.com";
             f.enviar.PerformClick();
-            Modal.Until(() => f.lista.Items.Count == 7 && Page(f) > 30);
+            Modal.Until(() => f.lista.Items.Count == 7);
+            // The last of the two result pages is read again, and the offset stays on it.
+            var Read = DateTime.Now;
+            Modal.Until(() => DateTime.Now > Read.AddSeconds(2));
+            Assert.Equal(10.0, Page(f));
             var Links = new[] { "VendasRecife01", "VendasOlinda02", "RecifeEmpregos03", "Desconhecido1", "PEVendasOnline04", "CarrosVendas05", "Desconhecido2" }.Select(c => "https://chat.whatsapp.com/" + c).ToArray();
             Assert.Equal(Links, f.lista.Items.Cast<string>());
 
@@ -84,9 +88,13 @@ public class GroupSearchTests
         Assert.Equal("5", f.qtdvalidos.Text);
         Assert.Equal("2", f.qtdinvalidos.Text);
 
-        File.WriteAllLines(List, new[] { "https://chat.whatsapp.com/VendasOlinda02", "" });
+        // A page with no group heading is an invalid invite; the blank line ends the run.
+        File.WriteAllLines(List, new[] { "https://www.google.com/", "https://chat.whatsapp.com/VendasOlinda02", "" });
         Modal.Answer("OK", f.Button2.PerformClick, List);
-        Assert.Equal("5", f.qtdgrupos.Text);
+        Assert.Equal("6", f.qtdgrupos.Text);
+        f.Button3.PerformClick();
+        Assert.Equal("8", f.qtdvalidos.Text);
+        Assert.Equal("https://www.google.com/", f.lista3.Rows[3].Cells[0].Value);
         f.Close();
     }
 }

@@ -15,12 +15,17 @@ public class UpdateTests
         // The program's own folder name ends with a separator, which the code relies on; the test host's does not.
         var Setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
         Setup.ApplicationBase = Dir.TrimEnd('/') + "/";
-        Environment.CurrentDirectory = Dir;
+        // Started from another folder, as from a shortcut.
+        string Cwd = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = Path.GetTempPath();
         File.WriteAllText(Path.Combine(Dir, "chromedriver.exe"), "old");
-
-        ChromeDriverUpdate.GetDownloadChromeDriver();
-        Assert.Equal(File.ReadAllBytes("/usr/bin/chromedriver").Length, File.ReadAllBytes(Path.Combine(Dir, "chromedriver.exe")).Length);
-        Assert.False(File.Exists(Path.Combine(Dir, "chromedriver.zip")));
+        try
+        {
+            ChromeDriverUpdate.GetDownloadChromeDriver();
+            Assert.Equal(File.ReadAllBytes("/usr/bin/chromedriver").Length, File.ReadAllBytes(Path.Combine(Dir, "chromedriver.exe")).Length);
+            Assert.False(File.Exists(Path.Combine(Dir, "chromedriver.zip")));
+        }
+        finally { Environment.CurrentDirectory = Cwd; }
     }
 
     static void StartToTheLicenceWindow()

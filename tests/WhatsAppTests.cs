@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -95,6 +96,7 @@ public class WhatsAppTests
         {
             OpenChat(Driver, "Mensagens");
             Assert.True(Pumped(() => WA.SendMessage(Driver, "Olá grupo")));
+            Assert.False(WA.SendMessage(Driver, ""));
             Assert.False(WA.IsSentMessage(Driver));
             Thread.Sleep(2500);
             Assert.True(WA.IsSentMessage(Driver));
@@ -132,7 +134,7 @@ public class WhatsAppTests
             f.NumericUpDown1.Value = 2;
             f.NumericUpDown2.Value = 5;
             f.CheckBox1.Checked = true;
-            f.CheckBox2.Checked = true;
+            f.CheckBox2.Checked = false;
             Modal.Answer("OK", f.Button2.PerformClick, "Bruno");
             Modal.Until(() => f.Button2.Text == "Iniciar Criação de Grupos", 120);
 
@@ -144,7 +146,8 @@ public class WhatsAppTests
                 Assert.Equal("Grupo de lançamento", (string)g["description"]);
                 Assert.StartsWith("data:image/png;base64,", (string)g["image"]);
                 Assert.Equal(new[] { "+55 81 90000-0002" }, g["members"].Select(m => (string)m));
-                Assert.True((bool)g["restricted"] && (bool)g["announcement"]);
+                Assert.True((bool)g["announcement"], "only admins post");
+                Assert.False((bool)g["restricted"], "all edit the group");
             }
             string Saved = Path.Combine(Dir, "grupos.txt");
             File.Delete(Saved);
@@ -159,7 +162,7 @@ public class WhatsAppTests
     {
         string Code = (string)NewGroup("Remover membros", "+55 81 95555-0001", "+55 81 95555-0002", "+55 81 95555-0003", "+55 81 95555-0004")["code"];
         string List = Path.Combine(Dir, "membros.csv");
-        File.WriteAllLines(List, new[] { "Ana,+55 81 95555-0001", "Bruno,+55 81 95555-0003", "Carla,+55 81 95555-0004", "81955550002" });
+        File.WriteAllLines(List, new[] { "Ana,+55 81 95555-0001", "Bruno,+55 81 95555-0003", "Carla,+55 81 95555-0004", "81955550002", "Ana,+55 81 95555-0001" });
 
         foreach (bool Delete in new[] { false, true })
         {
@@ -170,6 +173,7 @@ public class WhatsAppTests
             {
                 Assert.Equal(new[] { "Importação Concluída" }, Modal.Answer("OK", f.Button1.PerformClick, List));
                 Assert.Equal(4, f.numeros.Items.Count);
+                Assert.Equal("5581955550001", ((KeyValuePair<string, string>)f.numeros.Items[0]).Value);
                 f.numeros.SetItemChecked(0, true);
                 f.numeros.SetItemChecked(1, true);
                 var Driver = DriverOf(f);
@@ -180,9 +184,19 @@ public class WhatsAppTests
                     Driver.FindElement(By.Id("members-row")).Click();
                 }
                 f.CheckBox1.Checked = Delete;
+                Func<Thread> Worker = () => (Thread)typeof(FrmRemove).GetField("theads", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
                 f.Button3.PerformClick();
-                var Worker = (Thread)typeof(FrmRemove).GetField("theads", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-                Modal.Until(() => !Worker.IsAlive, 60);
+                if (!Delete)
+                {
+                    // Stopped mid-run, the run ends; started again, it begins at the first checked number.
+                    Thread.Sleep(500);
+                    f.Button3.PerformClick();
+                    Modal.Until(() => !Worker().IsAlive, 10);
+                    f.Button3.PerformClick();
+                }
+                Modal.Until(() => !Worker().IsAlive, 60);
+                f.Button3.PerformClick();
+                Assert.Equal("Iniciar Remover Membros", f.Button3.Text);
             }
             finally { f.abrirwhatsapp.PerformClick(); f.Close(); }
 
@@ -196,18 +210,19 @@ public class WhatsAppTests
     [Fact]
     public void ExtractsTheOpenGroupsMembersAsLeads()
     {
+        NewGroup("Clientes, Olinda", "+55 81 90000-0001", "+55 81 90000-0002", "+55 81 90000-0003");
         var Main = MyProject.Forms.FrmMain;
         Main.Leads.Clear();
         Main.Show();
         Main.abrirwhatsapp.PerformClick();
         try
         {
-            OpenChat(DriverOf(Main), "Vendas Recife PE");
+            OpenChat(DriverOf(Main), "Clientes, Olinda");
             Main.btnExtrairLeads.PerformClick();
         }
         finally { Main.abrirwhatsapp.PerformClick(); }
         Assert.Equal(3, Main.Leads.Count);
-        Assert.StartsWith("Leads extraídos do grupo Vendas Recife PE: 3|", (string)Main.logs.Items[Main.logs.Items.Count - 1]);
+        Assert.StartsWith("Leads extraídos do grupo Clientes, Olinda: 3|", (string)Main.logs.Items[Main.logs.Items.Count - 1]);
 
         var Leads = MyProject.Forms.FrmLeads;
         Leads.Show();
@@ -216,7 +231,7 @@ public class WhatsAppTests
         string Saved = Path.Combine(Dir, "leads.txt");
         File.Delete(Saved);
         Modal.Answer("OK", Leads.salvar.PerformClick, Saved);
-        Assert.Equal(new[] { "Vendas Recife PE,+55 81 90000-0001", "Vendas Recife PE,+55 81 90000-0002", "Vendas Recife PE,+55 81 90000-0003" }, File.ReadAllLines(Saved));
+        Assert.Equal(new[] { "Clientes, Olinda,+55 81 90000-0001", "Clientes, Olinda,+55 81 90000-0002", "Clientes, Olinda,+55 81 90000-0003" }, File.ReadAllLines(Saved));
         Leads.Close();
         Main.Close();
     }

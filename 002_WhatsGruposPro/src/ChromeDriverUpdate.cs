@@ -15,13 +15,13 @@ internal sealed class ChromeDriverUpdate
 		WebClient webClient = new WebClient();
 		string versionChrome = webClient.DownloadString("https://chromedriver.storage.googleapis.com/LATEST_RELEASE");
 		string downloadURLChrome = "https://chromedriver.storage.googleapis.com/" + versionChrome + "/chromedriver_win32.zip";
-		webClient.DownloadFile(downloadURLChrome, "chromedriver.zip");
+		webClient.DownloadFile(downloadURLChrome, AppDomain.CurrentDomain.BaseDirectory + "chromedriver.zip");
 		Console.WriteLine("Download Concluido: " + AppDomain.CurrentDomain.BaseDirectory + "chromedriver.zip");
 		try
 		{
-			if (File.Exists("chromedriver.exe"))
+			if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "chromedriver.exe"))
 			{
-				File.Delete("chromedriver.exe");
+				File.Delete(AppDomain.CurrentDomain.BaseDirectory + "chromedriver.exe");
 			}
 		}
 		catch (Exception ex)
@@ -33,9 +33,9 @@ internal sealed class ChromeDriverUpdate
 		try
 		{
 			ZipFile.ExtractToDirectory(AppDomain.CurrentDomain.BaseDirectory + "chromedriver.zip", AppDomain.CurrentDomain.BaseDirectory);
-			if (File.Exists("chromedriver.zip"))
+			if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "chromedriver.zip"))
 			{
-				File.Delete("chromedriver.zip");
+				File.Delete(AppDomain.CurrentDomain.BaseDirectory + "chromedriver.zip");
 			}
 		}
 		catch (Exception ex3)

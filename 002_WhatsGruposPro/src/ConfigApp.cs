@@ -32,6 +32,7 @@ internal sealed class ConfigApp
 			{
 				StreamReader streamReader = new StreamReader("config/app.js");
 				AppJson = streamReader.ReadToEnd();
+				streamReader.Close();
 				AppJson = Conversions.ToString(configs.DecodeBase64(AppJson));
 				Console.WriteLine(AppJson);
 				jsonObject = JObject.Parse(AppJson);

@@ -942,7 +942,7 @@ namespace WhatsGruposPro
                     whatsapp.FindElement(By.CssSelector("[data-testid='group-settings-row']")).Click();
                     if (CheckBox1.Checked)
                     {
-                        whatsapp.FindElement(By.CssSelector("[data-testid='restricted-setting']")).Click();
+                        whatsapp.FindElement(By.CssSelector("[data-testid='announcement-setting']")).Click();
                         Thread.Sleep(500);
                         whatsapp.FindElement(By.CssSelector("[data-testid='option-1']")).Click();
                         Thread.Sleep(500);
@@ -951,7 +951,7 @@ namespace WhatsGruposPro
 
                     if (CheckBox2.Checked)
                     {
-                        whatsapp.FindElement(By.CssSelector("[data-testid='announcement-setting']")).Click();
+                        whatsapp.FindElement(By.CssSelector("[data-testid='restricted-setting']")).Click();
                         Thread.Sleep(500);
                         whatsapp.FindElement(By.CssSelector("[data-testid='option-1']")).Click();
                         Thread.Sleep(500);

@@ -396,11 +396,11 @@ namespace WhatsGruposPro
         {
             foreach (string item in My.MyProject.Forms.FrmMain.Leads)
             {
-                // Each entry needs at least one comma, or listitem[1] throws and the Load handler
-                // stops there. Text after a second comma is dropped, so "a,b,c" shows as "a" and
-                // "b".
-                string[] listitem = item.Split(',');
-                lstLeads.Rows.Add(new[] { listitem[0], listitem[1] });
+                // Each entry needs at least one comma, or Substring throws and the Load handler
+                // stops there. The phone follows the last comma, so "a,b,c" shows as "a,b" and
+                // "c".
+                int comma = item.LastIndexOf(',');
+                lstLeads.Rows.Add(new[] { item.Substring(0, comma), item.Substring(comma + 1) });
             }
 
             // AllowUserToAddRows is false, so there is no blank new-row at the end and Rows.Count

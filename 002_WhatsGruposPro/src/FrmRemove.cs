@@ -120,7 +120,7 @@ namespace WhatsGruposPro
 							num = num.Replace(" ", "");
 							num = num.Replace("+", "");
 							if (!Information.IsNothing(num))
-								nums.Add(splitter[0], splitter[1]);
+								nums[splitter[0]] = num;
 						}
 						catch (Exception ex)
 						{
@@ -129,12 +129,10 @@ namespace WhatsGruposPro
 							linhaatual = linhaatual.Replace(")", "");
 							linhaatual = linhaatual.Replace("(", "");
 							linhaatual = linhaatual.Replace("-", "");
-							// A duplicate key throws here and reaches the outer catch, so the
-							// import reports as cancelled. The entries read so far are still bound
-							// below.
-							nums.Add(linhaatual, linhaatual);
+							nums[linhaatual] = linhaatual;
 						}
 					}
+					arquivo.Close();
 				}
                 Interaction.MsgBox("Importação Concluída", MsgBoxStyle.Information, ModuleConfig.App.NameApp);
 			}
@@ -194,11 +192,11 @@ namespace WhatsGruposPro
 						for (int num = 0, loopTo = x; num <= loopTo; num++)
 						{
 							Thread.Sleep(400);
-							// The search box gets each checked item's Value, the number column.
+							// The search box's text is replaced by each checked item's Value, the number column.
 							// The late-bound "value" lookup is case-insensitive, so it reads
 							// KeyValuePair.Value. Selectors built on generated class names stop
 							// matching when the page markup changes.
-							whatsapp.FindElement(By.CssSelector("#app > div > span:nth-child(2) > div > span > div > div > div > div > div > div > div:nth-child(2) > div > div > div._16C8p > div > div._13NKt.copyable-text.selectable-text")).SendKeys(Conversions.ToString(NewLateBinding.LateGet(numeros.CheckedItems[num], null, "value", new object[0], null, null, null)));
+							whatsapp.FindElement(By.CssSelector("#app > div > span:nth-child(2) > div > span > div > div > div > div > div > div > div:nth-child(2) > div > div > div._16C8p > div > div._13NKt.copyable-text.selectable-text")).SendKeys(OpenQA.Selenium.Keys.Control + "a" + OpenQA.Selenium.Keys.Null + Conversions.ToString(NewLateBinding.LateGet(numeros.CheckedItems[num], null, "value", new object[0], null, null, null)));
 							Thread.Sleep(1000);
 							try
 							{
@@ -241,8 +239,8 @@ namespace WhatsGruposPro
 				case "Parar Remover Membros":
 					{
 						// Pressing start again creates a new thread that begins at the first
-						// checked item. The suspended thread is never resumed.
-						theads.Suspend();
+						// checked item; the stopped thread ends.
+						theads.Abort();
 						Button3.Text = "Iniciar Remover Membros";
 						break;
 					}

@@ -42,16 +42,13 @@ internal sealed class UpdateSoftware
 			}
 			finally
 			{
-				streamReader.Close();
-				webResponse.Close();
+				streamReader?.Close();
+				webResponse?.Close();
 			}
 			if ((Operators.CompareString(MySettingsProperty.Settings.VersionChromeDriver, versionChrome, TextCompare: false) != 0) | (Operators.CompareString(MySettingsProperty.Settings.VersionChromeDriver, string.Empty, TextCompare: false) == 0))
 			{
 				MySettingsProperty.Settings.VersionChromeDriver = versionChrome;
-				AutoUpdater.Mandatory = true;
-				AutoUpdater.UpdateMode = Mode.ForcedDownload;
-				AutoUpdater.DownloadPath = "https://chromedriver.storage.googleapis.com/" + versionChrome + "/chromedriver_win32.zip";
-				AutoUpdater.Start();
+				ChromeDriverUpdate.GetDownloadChromeDriver();
 			}
 		}
 	}

@@ -96,8 +96,9 @@ namespace WhatsGruposPro
             // This also leaves the driver's implicit wait at 3 s, so each failed FindElement below
             // can block for up to that long.
             WaitTocompleteLoading(ChromeDrv, 3);
-            // There is no limit on this loop. It polls every 500 ms, plus the implicit wait, until
-            // the x-alt icon appears.
+            // It polls every 500 ms, plus the implicit wait, until the x-alt icon appears. The
+            // third failed look gives up and returns false.
+            CounterToFailed = 0;
             while (true)
             {
                 Thread.Sleep(500);
@@ -108,6 +109,13 @@ namespace WhatsGruposPro
                 catch (Exception ex22)
                 {
                     ProjectData.SetProjectError(ex22);
+                    CounterToFailed = checked(CounterToFailed + 1);
+                    if (CounterToFailed == 3)
+                    {
+                        ProjectData.ClearProjectError();
+                        return false;
+                    }
+
                     ProjectData.ClearProjectError();
                     continue;
                 }
@@ -251,11 +259,13 @@ namespace WhatsGruposPro
         public static void SetTextCopy(string text)
         {
             // Clipboard access needs an STA thread. Join blocks until the text is set, so a paste
-            // that follows sees it.
-            var thread = new Thread(() => Clipboard.SetText(text));
+            // that follows sees it; a failure, such as empty text, is thrown to the caller.
+            Exception failure = null;
+            var thread = new Thread(() => { try { Clipboard.SetText(text); } catch (Exception ex) { failure = ex; } });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
+            if (failure != null) throw failure;
         }
 
         public static void ClickSendImage(ChromeDriver Driver)

@@ -64,11 +64,11 @@ namespace WhatsGruposPro
                     }
                 }
 
-                // Tries two page layouts for the next-page link. If neither is found, the timer
-                // still restarts, so the same page is read again and its links are deduplicated
-                // below.
+                // Tries two page layouts for the next-page link. If neither is found, the offset
+                // goes back to this page and the timer still restarts, so the same page is read
+                // again and its links are deduplicated below.
                 try { google.FindElement(By.CssSelector("body > table > tbody > tr > td:nth-child(4) > a")).Click(); extrair.Start(); }
-                catch (Exception ex) { try { google.FindElement(By.CssSelector(".frGj1b")).Click(); extrair.Start(); } catch (Exception ex1) { extrair.Start(); } }
+                catch (Exception ex) { try { google.FindElement(By.CssSelector(".frGj1b")).Click(); extrair.Start(); } catch (Exception ex1) { page -= 10.0; extrair.Start(); } }
 
             }
             catch (Exception ex2)
@@ -137,7 +137,7 @@ namespace WhatsGruposPro
                     // Example: origem "facebook.com", keyword "vendas", city "Recife", uf "PE"
                     // gives "site:facebook.com vendas Recife PE " followed by the chat setting,
                     // starting at the current offset.
-                    google.Navigate().GoToUrl("https://www.google.com/search?q=site:" + origem.Text + " " + palavra_chave.Text + string.Format(" {0} {1} ", city.Text, uf.Text) + My.MySettingsProperty.Settings.chat + "&start=" + Convert.ToString(page) + "&filter=0");
+                    google.Navigate().GoToUrl("https://www.google.com/search?q=" + Uri.EscapeDataString("site:" + origem.Text + " " + palavra_chave.Text + string.Format(" {0} {1} ", city.Text, uf.Text) + My.MySettingsProperty.Settings.chat) + "&start=" + Convert.ToString(page) + "&filter=0");
                     extrair.Start();
                 }
             }

@@ -805,6 +805,7 @@ namespace WhatsGruposPro
 							str
 						});
 					}
+					streamReader.Close();
 				}
 				else
 				{
@@ -907,10 +908,10 @@ namespace WhatsGruposPro
 					}
 					Thread.Sleep(500);
 					// A group counts as valid only when the page's main_block h3 heading has text.
-					// That text is stored as the name next to the link, and an empty heading sends
-					// the link to the invalid list. The 500 ms pause above gives the page time to
-					// render before the heading is read.
-					if (Operators.CompareString(this.whatsapp.FindElement(By.CssSelector("#main_block > h3")).Text, "", false) != 0)
+					// That text is stored as the name next to the link, and an empty or missing
+					// heading sends the link to the invalid list. The 500 ms pause above gives the
+					// page time to render before the heading is read.
+					if (this.whatsapp.FindElements(By.CssSelector("#main_block > h3")).Count != 0 && Operators.CompareString(this.whatsapp.FindElement(By.CssSelector("#main_block > h3")).Text, "", false) != 0)
 					{
 						this.lista2.Rows.Add(new object[]
 						{
