@@ -192,7 +192,7 @@ namespace WhatsGruposPro
 						for (int num = 0, loopTo = x; num <= loopTo; num++)
 						{
 							Thread.Sleep(400);
-							// The search box's text is replaced by each checked item's Value, the number column.
+							// Each checked item's Value, the number column, replaces the search box's text.
 							// The late-bound "value" lookup is case-insensitive, so it reads
 							// KeyValuePair.Value. Selectors built on generated class names stop
 							// matching when the page markup changes.
