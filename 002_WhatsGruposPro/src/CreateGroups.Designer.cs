@@ -32,6 +32,8 @@ namespace WhatsGruposPro
                 {
                     components.Dispose();
                 }
+                if (disposing)
+                    whatsapp?.Quit();
             }
             finally
             {
@@ -880,13 +882,16 @@ namespace WhatsGruposPro
                 try
                 {
                     whatsapp.Close();
-                    whatsapp.Quit();
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
                     var ex1 = ex;
                     ProjectData.ClearProjectError();
+                }
+                finally
+                {
+                    whatsapp.Quit();
                 }
                 abrirwhatsapp.Text = "Abrir WhatsApp Web";
                 abrirwhatsapp.Enabled = true;
@@ -1023,7 +1028,7 @@ namespace WhatsGruposPro
         private void Button1_Click_1(object sender, EventArgs e)
         {
             var SaveFileDialog = new SaveFileDialog();
-            SaveFileDialog.InitialDirectory = "Desktop";
+            SaveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             SaveFileDialog.FileName = "Grupos";
             SaveFileDialog.Filter = "TXT - Bloco de Notas|*.txt";
             if (SaveFileDialog.ShowDialog() == DialogResult.OK)

@@ -23,6 +23,8 @@ namespace WhatsGruposPro
             {
                 if (disposing && components != null)
                     components.Dispose();
+                if (disposing)
+                    whatsapp?.Quit();
             }
             finally
             {
@@ -399,12 +401,15 @@ namespace WhatsGruposPro
                         try
                         {
                             whatsapp.Close();
-                            whatsapp.Quit();
                         }
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
                             ProjectData.ClearProjectError();
+                        }
+                        finally
+                        {
+                            whatsapp.Quit();
                         }
 
                         abrirwhatsapp.Text = "Abrir WhatsApp Web";

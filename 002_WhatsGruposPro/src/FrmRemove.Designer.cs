@@ -11,6 +11,8 @@ namespace WhatsGruposPro
 			{
 				if (disposing && components != null)
 					components.Dispose();
+				if (disposing)
+					whatsapp?.Quit();
 			}
 			finally
 			{

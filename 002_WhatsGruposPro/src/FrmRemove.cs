@@ -67,10 +67,13 @@ namespace WhatsGruposPro
 						try
 						{
 							whatsapp.Close();
-							whatsapp.Quit();
 						}
 						catch (Exception ex)
 						{
+						}
+						finally
+						{
+							whatsapp.Quit();
 						}
 
 						abrirwhatsapp.Text = "Abrir WhatsApp Web";
@@ -91,7 +94,7 @@ namespace WhatsGruposPro
 			{
 				string caminho = "";
 				string linhaatual = "";
-				OpenFileDialog1.InitialDirectory = "Desktop";
+				OpenFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				OpenFileDialog1.Filter = "TXT - Bloco de Notas|*.txt|CSV - Excel|*.csv";
 				OpenFileDialog1.FilterIndex = 2;
 				OpenFileDialog1.RestoreDirectory = true;

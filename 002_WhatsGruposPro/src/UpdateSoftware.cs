@@ -39,6 +39,7 @@ internal sealed class UpdateSoftware
 				Exception ex2 = ex;
 				Console.WriteLine(ex2.ToString());
 				ProjectData.ClearProjectError();
+				return;
 			}
 			finally
 			{

@@ -52,12 +52,13 @@ namespace WhatsGruposPro
                     {
                         // The script resource must contain "{{audio}}", which is replaced by
                         // "audio@@" and the file's Base64 text. This branch returns true once the
-                        // script has run or its error has been logged.
+                        // script has run, and false once its error has been logged.
                         ChromeDrv.ExecuteScript(My.Resources.Resources.WhatsAppApiJS.Replace("{{audio}}", "audio@@" + base64));
                     }
                     catch (Exception ex)
                     {
                         Console.WriteLine(ex.ToString());
+                        return false;
                     }
 
                     return true;
@@ -137,8 +138,8 @@ namespace WhatsGruposPro
                     }
 
                     // Only the first two space-separated words are used. For "Ana Maria Silva",
-                    // first name is "Ana" and last name is "Maria". A one-word name removes both
-                    // placeholders, including the first name.
+                    // first name is "Ana" and last name is "Maria". A one-word name is the first
+                    // name and removes the last-name placeholder; "N/A" removes both.
                     var FNs = (FullName ?? "").Split(' ');
                     if (FNs.Count() > 1)
                     {
@@ -147,7 +148,7 @@ namespace WhatsGruposPro
                     }
                     else
                     {
-                        Caption = Caption.Replace("[[firstname]]", "");
+                        Caption = Caption.Replace("[[firstname]]", (FullName ?? "") == "N/A" ? "" : FNs[0]);
                         Caption = Caption.Replace("[[lastname]]", "");
                     }
 

@@ -13,6 +13,8 @@ public partial class extrator_grupos : System.Windows.Forms.Form
             {
                 components.Dispose();
             }
+            if (disposing)
+                google?.Quit();
         }
         finally
         {

@@ -118,7 +118,7 @@ namespace WhatsGruposPro
             {
                 abrir_google.Text = "Fechando Google...";
                 abrir_google.Enabled = false;
-                google.Close(); google.Quit();
+                try { google.Close(); } catch (Exception ex) { } finally { google.Quit(); }
                 abrir_google.Text = "Abrir Google";
                 abrir_google.Enabled = true;
                 abrir_google_nav = false;
@@ -168,7 +168,7 @@ namespace WhatsGruposPro
             string txt = "\r\n";
             var save = new SaveFileDialog();
             double i = 0.0;
-            save.InitialDirectory = "Desktop"; save.FileName = string.Format("Grupos de WhatsApp {0} Extraído", palavra_chave.Text); save.Filter = "TXT - Bloco de Notas|*.txt";
+            save.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop); save.FileName = string.Format("Grupos de WhatsApp {0} Extraído", palavra_chave.Text); save.Filter = "TXT - Bloco de Notas|*.txt";
             if (save.ShowDialog() == DialogResult.OK)
             {
                 // The file is overwritten, one link per line.

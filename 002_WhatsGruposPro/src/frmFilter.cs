@@ -776,7 +776,7 @@ namespace WhatsGruposPro
 			{
 				string str = "";
 				string fileName = "";
-				this.OpenFileDialog1.InitialDirectory = "Desktop";
+				this.OpenFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				this.OpenFileDialog1.Filter = "TXT - Bloco de Notas|*.txt";
 				this.OpenFileDialog1.FilterIndex = 2;
 				this.OpenFileDialog1.RestoreDirectory = true;
@@ -949,13 +949,16 @@ namespace WhatsGruposPro
 			try
 			{
 				this.whatsapp.Close();
-				this.whatsapp.Quit();
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
+			}
+			finally
+			{
+				this.whatsapp.Quit();
 			}
 		}
 
