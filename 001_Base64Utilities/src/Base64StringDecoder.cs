@@ -10,13 +10,13 @@ namespace Base64Utilities
         /// Decodes Base64 text into a string read as UTF-16 little-endian, two bytes per character.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string DecodeBase64(string m)
+        internal static string DecodeBase64(string base64)
         {
             // Throws FormatException on malformed Base64 and ArgumentNullException on null; empty
             // input yields an empty string.
-            byte[] n = Convert.FromBase64String(m);
+            byte[] bytes = Convert.FromBase64String(base64);
             // An odd byte count leaves a trailing byte that decodes to a replacement character.
-            return Encoding.Unicode.GetString(n, 0, n.Length);
+            return Encoding.Unicode.GetString(bytes, 0, bytes.Length);
         }
     }
 }
