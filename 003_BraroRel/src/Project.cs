@@ -27,7 +27,7 @@ namespace BraroRel
         }
 
         public List<EmailInfo> Emails = new List<EmailInfo>();
-        public int DuplacatesNbr = 0;
+        public int DuplicatesNbr = 0;
 
         /// <summary>
         /// Reads the file's text and keeps, in order, every token that holds an '@', less a full
@@ -184,7 +184,7 @@ namespace BraroRel
                 if (Seen.Add(Info.Email))
                     Kept.Add(Info);
 
-            DuplacatesNbr = Emails.Count - Kept.Count;
+            DuplicatesNbr = Emails.Count - Kept.Count;
             Emails = Kept;
         }
     }

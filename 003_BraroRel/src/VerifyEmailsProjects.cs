@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using BraroRel;
 
 namespace BraroRel
 {
@@ -75,10 +74,10 @@ namespace BraroRel
             OutEmails();
 
             //Show message
-            if (TheProject.DuplacatesNbr == 0)
+            if (TheProject.DuplicatesNbr == 0)
                 MessageBox.Show(string.Format("List {0} correctly imported. Click on START to check all emails", NameFile));
             else
-                MessageBox.Show(string.Format("List {0} correctly imported. {1} duplicate emails found and merged. Click on START to check all emails", NameFile, TheProject.DuplacatesNbr));
+                MessageBox.Show(string.Format("List {0} correctly imported. {1} duplicate emails found and merged. Click on START to check all emails", NameFile, TheProject.DuplicatesNbr));
         }
 
 
@@ -147,19 +146,19 @@ namespace BraroRel
             }
 
             int CountValid = 0;
-            int CountInvailid = 0;
+            int CountInvalid = 0;
 
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
                 if (dgv.Rows[i].Cells[2].Value.ToString() == "Valid")
                     CountValid++;
                 else if (dgv.Rows[i].Cells[2].Value.ToString() == "Invalid")
-                    CountInvailid++;
+                    CountInvalid++;
             }
 
             // Progress divides RowIndex by the grid row count in float, so it does not truncate.
             // RowIndex 50 of 200 rows gives "25.00% completed".
-            this.Text = ProjectName + string.Format(", {0} - {1:n2}% completed... {2} valid / {3} invalid found", ProcessName, ((100f * RowIndex) / dgv.Rows.Count), CountValid, CountInvailid);
+            this.Text = ProjectName + string.Format(", {0} - {1:n2}% completed... {2} valid / {3} invalid found", ProcessName, ((100f * RowIndex) / dgv.Rows.Count), CountValid, CountInvalid);
 
             // Processes pending window messages so the new cell values and title are painted
             // before control returns to the caller.
@@ -310,7 +309,7 @@ namespace BraroRel
             }
 
             // Only the row of the first selected cell is used.
-            string Email = dgv.Rows[dgv.SelectedCells[0].RowIndex].Cells[0].Value.ToString().ToString();
+            string Email = dgv.Rows[dgv.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
 
             System.Diagnostics.Process.Start("mailto:" + Email);
         }
@@ -322,7 +321,7 @@ namespace BraroRel
                 MessageBox.Show("Please select email!"); return;
             }
 
-            string Email = dgv.Rows[dgv.SelectedCells[0].RowIndex].Cells[0].Value.ToString().ToString();
+            string Email = dgv.Rows[dgv.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
 
             // The domain is the text after the first '@', up to any second one: "a@b@c" gives "b".
             // With no '@' the domain is empty.
