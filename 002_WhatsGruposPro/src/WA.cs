@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
@@ -43,7 +42,7 @@ namespace WhatsGruposPro
             {
                 // Only an extension equal to "mp3" or "ogg" takes the audio path, and the
                 // comparison is case-sensitive.
-                if ((WhatsAppModule.GetExtension(FileName) ?? "") == (("mp3") ?? "") | (WhatsAppModule.GetExtension(FileName) ?? "") == (("ogg") ?? ""))
+                if (WhatsAppModule.GetExtension(FileName) == "mp3" | WhatsAppModule.GetExtension(FileName) == "ogg")
                 {
                     // just enviar audio ne
                     string base64 = WhatsAppModule.ConvertFileBase64(FileName, WhatsAppModule.GetExtension(FileName));
@@ -74,9 +73,9 @@ namespace WhatsGruposPro
                         Thread.Sleep(Conversions.ToInteger(Speed));
                         ChromeDrv.FindElements(By.CssSelector("input[type='file']"))[0].SendKeys(FileName);
                     }
-                    catch (Exception ex91)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(ex91);
+                        ProjectData.SetProjectError(ex);
                         CounterToFailed = checked(CounterToFailed + 1);
                         // The third failed attach attempt gives up and returns false. Earlier
                         // failures repeat the whole attach sequence.
@@ -107,9 +106,9 @@ namespace WhatsGruposPro
                 {
                     ChromeDrv.FindElement(By.CssSelector("span[data-testid='x-alt']"));
                 }
-                catch (Exception ex22)
+                catch (Exception ex)
                 {
-                    ProjectData.SetProjectError(ex22);
+                    ProjectData.SetProjectError(ex);
                     CounterToFailed = checked(CounterToFailed + 1);
                     if (CounterToFailed == 3)
                     {
@@ -123,14 +122,14 @@ namespace WhatsGruposPro
                 break;
             }
 
-            if ((Caption ?? "") != ("" ?? ""))
+            if ((Caption ?? "") != "")
             {
                 WaitTocompleteLoading(ChromeDrv, 3);
                 Thread.Sleep(Conversions.ToInteger(Speed));
                 try
                 {
                     // When the name is empty or "N/A", the full-name placeholder is removed.
-                    if ((FullName ?? "") == ("" ?? "") | (FullName ?? "") == ("N/A" ?? ""))
+                    if ((FullName ?? "") == "" | (FullName ?? "") == "N/A")
                         Caption = Caption.Replace("[[fullname]]", "");
                     else
                     {
@@ -140,15 +139,15 @@ namespace WhatsGruposPro
                     // Only the first two space-separated words are used. For "Ana Maria Silva",
                     // first name is "Ana" and last name is "Maria". A one-word name is the first
                     // name and removes the last-name placeholder; "N/A" removes both.
-                    var FNs = (FullName ?? "").Split(' ');
-                    if (FNs.Count() > 1)
+                    var NameParts = (FullName ?? "").Split(' ');
+                    if (NameParts.Length > 1)
                     {
-                        Caption = Caption.Replace("[[firstname]]", FNs[0]);
-                        Caption = Caption.Replace("[[lastname]]", FNs[1]);
+                        Caption = Caption.Replace("[[firstname]]", NameParts[0]);
+                        Caption = Caption.Replace("[[lastname]]", NameParts[1]);
                     }
                     else
                     {
-                        Caption = Caption.Replace("[[firstname]]", (FullName ?? "") == "N/A" ? "" : FNs[0]);
+                        Caption = Caption.Replace("[[firstname]]", (FullName ?? "") == "N/A" ? "" : NameParts[0]);
                         Caption = Caption.Replace("[[lastname]]", "");
                     }
 
