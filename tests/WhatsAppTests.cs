@@ -184,7 +184,7 @@ public class WhatsAppTests
                     Driver.FindElement(By.Id("members-row")).Click();
                 }
                 f.CheckBox1.Checked = Delete;
-                Func<Thread> Worker = () => (Thread)typeof(FrmRemove).GetField("theads", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                Func<Thread> Worker = () => (Thread)typeof(FrmRemove).GetField("removeThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
                 f.Button3.PerformClick();
                 if (!Delete)
                 {

@@ -18,7 +18,7 @@ namespace WhatsGruposPro
         {
             base.Load += CreateGroups_Load;
             listadeGrupos = new ListBox();
-            v1 = default(decimal);
+            groupsCreated = default(decimal);
             InitializeComponent();
         }
 
@@ -675,7 +675,7 @@ namespace WhatsGruposPro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = Button1_Click;
+                EventHandler obj = abrirwhatsapp_Click;
                 if (_abrirwhatsapp is not null)
                 {
                     _abrirwhatsapp.Click -= obj;
@@ -775,7 +775,7 @@ namespace WhatsGruposPro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = Button1_Click_1;
+                EventHandler obj = Button1_Click;
                 if (_Button1 is not null)
                 {
                     _Button1.Click -= obj;
@@ -834,24 +834,21 @@ namespace WhatsGruposPro
 
         private IWebDriver whatsapp;
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void abrirwhatsapp_Click(object sender, EventArgs e)
         {
             string _switch = abrirwhatsapp.Text;
             if (Operators.CompareString(_switch, "Abrir WhatsApp Web", false) == 0)
             {
                 abrirwhatsapp.Text = "Abrindo WhatsApp Web...";
                 abrirwhatsapp.Enabled = false;
-                var serviceLike = ChromeDriverService.CreateDefaultService();
-                serviceLike.HideCommandPromptWindow = true;
+                var service = ChromeDriverService.CreateDefaultService();
+                service.HideCommandPromptWindow = true;
                 var options = new ChromeOptions();
-                NewLateBinding.LateCall(options, null, "AddArguments", new object[] { 
-                    Operators.ConcatenateObject(
-                        Operators.ConcatenateObject("user-data-dir=", configs.GetDataProfile()), 
-                        "\\accounts\\default") }, null, null, null, true);
+                options.AddArguments("user-data-dir=" + configs.GetDataProfile() + "\\accounts\\default");
 
                 try
                 {
-                    whatsapp = new ChromeDriver(serviceLike, options);
+                    whatsapp = new ChromeDriver(service, options);
                     try
                     {
                         whatsapp.Navigate().GoToUrl("https://web.whatsapp.com");
@@ -859,7 +856,6 @@ namespace WhatsGruposPro
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        var ex1 = ex;
                         ProjectData.ClearProjectError();
                     }
                     abrirwhatsapp.Text = "Fechar WhatsApp Web";
@@ -868,7 +864,6 @@ namespace WhatsGruposPro
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex1 = ex;
                     abrirwhatsapp.Text = "Abrir WhatsApp Web";
                     abrirwhatsapp.Enabled = true;
                     Interaction.MsgBox("Não é possivel iniciar o navegador, já existe uma instância aberto.", MsgBoxStyle.Critical, ModuleConfig.App.NameApp);
@@ -886,7 +881,6 @@ namespace WhatsGruposPro
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex1 = ex;
                     ProjectData.ClearProjectError();
                 }
                 finally
@@ -900,7 +894,7 @@ namespace WhatsGruposPro
 
         private string linkGroup;
         private ListBox listadeGrupos;
-        private decimal v1;
+        private decimal groupsCreated;
         private void createGroup_Tick(object sender, EventArgs e)
         {
             createGroup.Stop();
@@ -971,8 +965,8 @@ namespace WhatsGruposPro
                 Thread.Sleep(2000);
                 linkGroup = whatsapp.FindElement(By.CssSelector("#group-invite-link-anchor > span")).Text;
                 listadeGrupos.Items.Add(linkGroup);
-                v1 = decimal.Add(v1, decimal.One);
-                if (decimal.Compare(v1, NumericUpDown1.Value) >= 0)
+                groupsCreated = decimal.Add(groupsCreated, decimal.One);
+                if (decimal.Compare(groupsCreated, NumericUpDown1.Value) >= 0)
                 {
                     Button2.PerformClick();
                     return;
@@ -981,8 +975,7 @@ namespace WhatsGruposPro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ex1 = ex;
-                Console.WriteLine(ex1.ToString());
+                Console.WriteLine(ex.ToString());
                 ProjectData.ClearProjectError();
             }
 
@@ -1012,7 +1005,7 @@ namespace WhatsGruposPro
                 {
                     contact = Interaction.InputBox("Informe um nome ou número de WhatsApp para colocar no grupo:", ModuleConfig.App.NameApp);
                     Button2.Text = "Parar Criação de Grupos";
-                    v1 = 0m;
+                    groupsCreated = 0m;
                     createGroup.Start();
                 }
                 else if (Operators.CompareString(_switch, "Parar Criação de Grupos", false) == 0)
@@ -1025,7 +1018,7 @@ namespace WhatsGruposPro
 
         private string contact;
 
-        private void Button1_Click_1(object sender, EventArgs e)
+        private void Button1_Click(object sender, EventArgs e)
         {
             var SaveFileDialog = new SaveFileDialog();
             SaveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);

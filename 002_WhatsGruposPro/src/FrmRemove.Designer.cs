@@ -123,7 +123,7 @@ namespace WhatsGruposPro
 			Button2.TabIndex = 28;
 			Button2.Text = "Selecionar Todos Contatos";
 			Button2.UseVisualStyleBackColor = false;
-			Button2.Click += Button2_Click_1;
+			Button2.Click += Button2_Click;
 			// 
 			// CheckBox1
 			// 
@@ -214,7 +214,7 @@ namespace WhatsGruposPro
 			abrirwhatsapp.TabIndex = 17;
 			abrirwhatsapp.Text = "Abrir WhatsApp Web";
 			abrirwhatsapp.UseVisualStyleBackColor = false;
-			abrirwhatsapp.Click += Button2_Click;
+			abrirwhatsapp.Click += abrirwhatsapp_Click;
 			// 
 			// numeros
 			// 

@@ -21,7 +21,7 @@ namespace WhatsGruposPro
 
 		private IWebDriver whatsapp;
 
-		private void Button2_Click(object sender, EventArgs e)
+		private void abrirwhatsapp_Click(object sender, EventArgs e)
 		{
 			// The button's state is held in its caption, so these case labels must match the texts
 			// set below exactly.
@@ -151,7 +151,7 @@ namespace WhatsGruposPro
 			numeros.DisplayMember = "Key";
 		}
 
-		private void Button2_Click_1(object sender, EventArgs e)
+		private void Button2_Click(object sender, EventArgs e)
 		{
 			int x = numeros.Items.Count - 1;
 			for (int i = 0, loopTo = x; i <= loopTo; i++)
@@ -196,10 +196,9 @@ namespace WhatsGruposPro
 						{
 							Thread.Sleep(400);
 							// Each checked item's Value, the number column, replaces the search box's text.
-							// The late-bound "value" lookup is case-insensitive, so it reads
-							// KeyValuePair.Value. Selectors built on generated class names stop
-							// matching when the page markup changes.
-							whatsapp.FindElement(By.CssSelector("#app > div > span:nth-child(2) > div > span > div > div > div > div > div > div > div:nth-child(2) > div > div > div._16C8p > div > div._13NKt.copyable-text.selectable-text")).SendKeys(OpenQA.Selenium.Keys.Control + "a" + OpenQA.Selenium.Keys.Null + Conversions.ToString(NewLateBinding.LateGet(numeros.CheckedItems[num], null, "value", new object[0], null, null, null)));
+							// Selectors built on generated class names stop matching when the page
+							// markup changes.
+							whatsapp.FindElement(By.CssSelector("#app > div > span:nth-child(2) > div > span > div > div > div > div > div > div > div:nth-child(2) > div > div > div._16C8p > div > div._13NKt.copyable-text.selectable-text")).SendKeys(OpenQA.Selenium.Keys.Control + "a" + OpenQA.Selenium.Keys.Null + ((KeyValuePair<string, string>)numeros.CheckedItems[num]).Value);
 							Thread.Sleep(1000);
 							try
 							{
@@ -226,7 +225,7 @@ namespace WhatsGruposPro
 			}
 		}
 
-		private Thread theads;
+		private Thread removeThread;
 
 		private void Button3_Click(object sender, EventArgs e)
 		{
@@ -234,8 +233,8 @@ namespace WhatsGruposPro
 			{
 				case "Iniciar Remover Membros":
 					{
-						theads = new Thread(DoRemove);
-						theads.Start();
+						removeThread = new Thread(DoRemove);
+						removeThread.Start();
 						Button3.Text = "Parar Remover Membros";
 						break;
 					}
@@ -243,7 +242,7 @@ namespace WhatsGruposPro
 					{
 						// Pressing start again creates a new thread that begins at the first
 						// checked item; the stopped thread ends.
-						theads.Abort();
+						removeThread.Abort();
 						Button3.Text = "Iniciar Remover Membros";
 						break;
 					}
