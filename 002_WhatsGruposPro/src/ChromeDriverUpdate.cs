@@ -27,7 +27,6 @@ internal sealed class ChromeDriverUpdate
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
 			ProjectData.ClearProjectError();
 		}
 		try
@@ -38,11 +37,10 @@ internal sealed class ChromeDriverUpdate
 				File.Delete(AppDomain.CurrentDomain.BaseDirectory + "chromedriver.zip");
 			}
 		}
-		catch (Exception ex3)
+		catch (Exception ex)
 		{
-			ProjectData.SetProjectError(ex3);
-			Exception ex4 = ex3;
-			Console.WriteLine(ex4.ToString());
+			ProjectData.SetProjectError(ex);
+			Console.WriteLine(ex.ToString());
 			ProjectData.ClearProjectError();
 		}
 	}

@@ -49,7 +49,6 @@ internal sealed class ConfigApp
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.EndApp();
 				ProjectData.ClearProjectError();
 			}

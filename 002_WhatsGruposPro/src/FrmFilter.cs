@@ -815,7 +815,6 @@ namespace WhatsGruposPro
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				Interaction.MsgBox("Importação Cancelada", MsgBoxStyle.Critical, ModuleConfig.App.NameApp);
 				ProjectData.ClearProjectError();
 			}
@@ -859,10 +858,7 @@ namespace WhatsGruposPro
 			ChromeOptions chromeOptions = new ChromeOptions();
 			// user-data-dir points Chrome at a fixed profile folder under the configured data
 			// profile. Browser state in that folder is therefore reused across runs.
-			NewLateBinding.LateCall(chromeOptions, null, "AddArguments", new object[]
-			{
-				Operators.ConcatenateObject(Operators.ConcatenateObject("user-data-dir=", configs.GetDataProfile()), @"\accounts\default879342")
-			}, null, null, null, true);
+			chromeOptions.AddArguments("user-data-dir=" + configs.GetDataProfile() + @"\accounts\default879342");
 			this.whatsapp = new ChromeDriver(defaultService, chromeOptions);
 			// Moving the window off-screen and minimizing it keeps the browser out of sight.
 			// HideCommandPromptWindow above does the same for the driver's console.
@@ -894,7 +890,6 @@ namespace WhatsGruposPro
 					catch (Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						Exception ex2 = ex;
 						// Any failure to read or open a row's link ends the run, including a row
 						// whose cell is null, such as the trailing placeholder. The browser is
 						// closed, and PerformClick goes through the Stop branch of Button3_Click,
@@ -953,7 +948,6 @@ namespace WhatsGruposPro
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -964,7 +958,6 @@ namespace WhatsGruposPro
 
 		private void Button4_Click(object sender, EventArgs e)
 		{
-			string value = "\r\n";
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			saveFileDialog.InitialDirectory = "Desktop";
 			saveFileDialog.FileName = "Grupos inválidos";
@@ -1001,7 +994,6 @@ namespace WhatsGruposPro
 
 		private void Button1_Click(object sender, EventArgs e)
 		{
-			string value = "\r\n";
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			saveFileDialog.InitialDirectory = "Desktop";
 			saveFileDialog.FileName = "Grupos Válidos";
@@ -1025,7 +1017,6 @@ namespace WhatsGruposPro
 						catch (Exception ex)
 						{
 							ProjectData.SetProjectError(ex);
-							Exception ex2 = ex;
 							ProjectData.ClearProjectError();
 						}
 					}

@@ -19,24 +19,23 @@ namespace WhatsGruposPro
 
 			public static object Init()
 			{
-				object result = default(object);
 				HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create("https://updates.example/atualizacao/permissions/update.txt");
-				WebResponse responseStream = httpWebRequest.GetResponse();
-				StreamReader streamReader = new StreamReader(responseStream.GetResponseStream(), Encoding.UTF8);
+				WebResponse response = httpWebRequest.GetResponse();
+				StreamReader streamReader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
 				while (streamReader.Peek() != -1)
 				{
 					update.Items.Add(streamReader.ReadLine());
 				}
-				responseStream.Close();
+				response.Close();
 				HttpWebRequest httpWebRequest2 = (HttpWebRequest)WebRequest.Create("https://updates.example/atualizacao/permissions/block.txt");
-				responseStream = httpWebRequest2.GetResponse();
-				StreamReader streamReader2 = new StreamReader(responseStream.GetResponseStream(), Encoding.UTF8);
+				response = httpWebRequest2.GetResponse();
+				StreamReader streamReader2 = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
 				while (streamReader2.Peek() != -1)
 				{
 					block.Items.Add(streamReader2.ReadLine());
 				}
-				responseStream.Close();
-				return result;
+				response.Close();
+				return null;
 			}
 
 			public static bool IsBlock(string url)

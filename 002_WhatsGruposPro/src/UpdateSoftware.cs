@@ -36,8 +36,7 @@ internal sealed class UpdateSoftware
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
-				Console.WriteLine(ex2.ToString());
+				Console.WriteLine(ex.ToString());
 				ProjectData.ClearProjectError();
 				return;
 			}

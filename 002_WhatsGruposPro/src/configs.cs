@@ -23,8 +23,7 @@ internal sealed class configs
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
-				Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical);
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -34,11 +33,10 @@ internal sealed class configs
 			{
 				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" + MyProject.Application.Info.AssemblyName + "\\Accounts");
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex3);
-				Exception ex4 = ex3;
-				Interaction.MsgBox(ex4.Message, MsgBoxStyle.Critical);
+				ProjectData.SetProjectError(ex);
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -47,7 +45,6 @@ internal sealed class configs
 
 	public static object gerarlogs(object log)
 	{
-		object result = default(object);
 		IEnumerator enumerator = default(IEnumerator);
 		try
 		{
@@ -81,10 +78,9 @@ internal sealed class configs
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
 			ProjectData.ClearProjectError();
 		}
-		return result;
+		return null;
 	}
 
 	public static object DecodeBase64(object Base64Encoded)

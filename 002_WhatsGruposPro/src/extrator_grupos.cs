@@ -33,10 +33,8 @@ namespace WhatsGruposPro
             // The timer is stopped while a page is processed and restarted only on the next-page
             // paths below; an exception before that point leaves it stopped and ends the run.
             extrair.Stop();
-            string txt = "\"";
-            int i, x, r = 0;
+            int i, x;
             string html_fonte;
-            List<string> lista_grupos;
             Regex myRegex;
 
             try
@@ -45,7 +43,6 @@ namespace WhatsGruposPro
                 // page is 30, so a paused run resumes with &start=30.
                 page += 10.0; html.Text = google.PageSource;
                 html_fonte = html.Text;
-                lista_grupos = new List<string>();
                 myRegex = new Regex(@"chat.whatsapp.com/[([a-zA-Z0-9-1-2-4-5-6-7-8]*", RegexOptions.IgnoreCase);
                 MatchCollection resultado_busca_grupo = myRegex.Matches(html_fonte);
                 foreach (Match acharPalavra in resultado_busca_grupo)
@@ -71,9 +68,9 @@ namespace WhatsGruposPro
                 catch (Exception ex) { try { google.FindElement(By.CssSelector(".frGj1b")).Click(); extrair.Start(); } catch (Exception ex1) { page -= 10.0; extrair.Start(); } }
 
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                System.Console.WriteLine(ex2.Message);
+                System.Console.WriteLine(ex.Message);
             }
 
             // Removes repeated links, keeping the first occurrence. The inner loop counts down so
@@ -88,7 +85,6 @@ namespace WhatsGruposPro
                     if ((lista.Items[i].ToString() ?? "") == (lista.Items[x].ToString() ?? ""))
                     {
                         lista.Items.RemoveAt(x);
-                        r = r + 1;
                     }
                 }
             }
@@ -104,11 +100,11 @@ namespace WhatsGruposPro
             {
                 abrir_google.Text = "Abrindo Google...";
                 abrir_google.Enabled = false;
-                ChromeDriverService ee = ChromeDriverService.CreateDefaultService();
-                ee.HideCommandPromptWindow = true;
+                ChromeDriverService service = ChromeDriverService.CreateDefaultService();
+                service.HideCommandPromptWindow = true;
                 var options = new ChromeOptions();
                 options.AddArguments("--user-agent=Mozilla/5.0 (iPad; CPU OS 6_0 like Mac OS X) AppleWebKit/536.26 (KHTML, like Gecko) Version/6.0 Mobile/10A5355d Safari/8536.25");
-                google = new ChromeDriver(ee, options);
+                google = new ChromeDriver(service, options);
                 google.Navigate().GoToUrl("https://www.google.com");
                 abrir_google.Text = "Fechar Google";
                 abrir_google.Enabled = true;
@@ -147,10 +143,9 @@ namespace WhatsGruposPro
                 enviar.Text = "Iniciar Extração";
                 iniciar = false;
                 extrair.Stop();
-                MsgBoxResult rr = Interaction.MsgBox("Você deseja parar(Sim) ou pausar(Não)?", MsgBoxStyle.YesNo, ModuleConfig.App.NameApp);
                 // Yes resets the offset to the first page; No keeps it so the next start continues
                 // where it paused.
-                if (rr == MsgBoxResult.Yes) page = 0.0;
+                if (Interaction.MsgBox("Você deseja parar(Sim) ou pausar(Não)?", MsgBoxStyle.YesNo, ModuleConfig.App.NameApp) == MsgBoxResult.Yes) page = 0.0;
 
             }
         }
@@ -165,9 +160,7 @@ namespace WhatsGruposPro
 
     private void Button1_Click(System.Object sender, System.EventArgs e)
         {
-            string txt = "\r\n";
             var save = new SaveFileDialog();
-            double i = 0.0;
             save.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop); save.FileName = string.Format("Grupos de WhatsApp {0} Extraído", palavra_chave.Text); save.Filter = "TXT - Bloco de Notas|*.txt";
             if (save.ShowDialog() == DialogResult.OK)
             {
