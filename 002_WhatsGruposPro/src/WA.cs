@@ -21,8 +21,7 @@ namespace WhatsGruposPro
             try
             {
                 Link = Link.Replace(" ", "");
-                IJavaScriptExecutor jse = Driver;
-                jse.ExecuteScript("var b=document.createElement('a');b.setAttribute('href',arguments[0]);document.body.appendChild(b);b.click();", Link);
+                Driver.ExecuteScript("var b=document.createElement('a');b.setAttribute('href',arguments[0]);document.body.appendChild(b);b.click();", Link);
             }
             catch (Exception ex)
             {

@@ -55,7 +55,7 @@ namespace BraroRel
                 }
 
             //Set Project name
-            string[] FolderArray = FileName.Split(char.Parse(@"\"));
+            string[] FolderArray = FileName.Split('\\');
             // The file name is the text after the last backslash, e.g. "C:\lists\a.csv" gives
             // "a.csv". Split always returns at least one element.
             string NameFile = "";
